@@ -1,0 +1,16 @@
+using DortaNex.SQLAnywhere;
+using DortaNex.Forms;
+
+namespace DortaNex.Tables
+{
+    /// <summary>
+    /// Order item row with no accessors of its own.
+    /// </summary>
+    class OrderItemI : AbstractTableI
+    {
+        public OrderItemI(OrderItem i_rOrderItem, string[] i_saData) : base(i_rOrderItem, i_saData)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using DortaNex.SQLAnywhere;
+
+namespace DortaNex.Tables
+{
+    /// <summary>
+    /// Price row for one quantity and price group.
+    /// </summary>
+    class ProductAmountPriceI : AbstractTableI
+    {
+        public ProductAmountPriceI(ProductAmountPrice ProductAmountPrice, string[] i_saData) : base(ProductAmountPrice, i_saData)
+        {
+
+        }
+
+        public string GetPrice()
+        {
+            return GetFieldValue("Vk_preis_eur");
+        }
+    }
+}
