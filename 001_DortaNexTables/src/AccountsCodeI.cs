@@ -1,6 +1,5 @@
 using DortaNex.SQLAnywhere;
 using DortaNex.Tables;
-using DortaNex.Files;
 
 
 namespace DortaNex.Tables

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DortaNex.SQLAnywhere;
-using DortaNex.Forms;
 
 namespace DortaNex.Tables
 {

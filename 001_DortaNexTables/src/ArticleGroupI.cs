@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using DortaNex.SQLAnywhere;
-using DortaNex.Forms;
 
 namespace DortaNex.Tables
 {

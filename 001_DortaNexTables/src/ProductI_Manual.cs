@@ -1,5 +1,4 @@
 using DortaNex.SQLAnywhere;
-using DortaNex.Forms;
 
 namespace DortaNex.Tables
 {

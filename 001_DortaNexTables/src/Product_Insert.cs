@@ -4,7 +4,6 @@ using System.Linq;
 
 using DortaNex.SQLAnywhere;
 using DortaNex.Tables;
-using DortaNex.Files;
 
 
 namespace DortaNex.Tables

@@ -6,6 +6,7 @@ using System.Net;
 using System.IO;
 using System.Management;
 using System.Web;
+using System.Configuration;
 using System.Security.Cryptography;
 using System.Diagnostics;
 using Microsoft.Win32;
@@ -19,6 +20,9 @@ namespace LanreVik
         private const string m_sFILENAME_CONFIG = "config.ini";
 		private const string m_sFILENAME_REG = "iovis.reg";
         private const string m_sFILENAME_UPDATE = "update";
+
+        private static readonly string m_sURL_UPDATE = ConfigurationManager.AppSettings[ "update.url" ] ?? "https://www.alrotra.com/lexware/";
+        private static readonly string m_sURL_SUPPORT = ConfigurationManager.AppSettings[ "support.url" ] ?? "https://support.vendor.example/LanreVik/update.php";
 
         private const string m_sVERSION_1 = "1";
         private const string m_sVERSION_CURRENT = "2";
@@ -316,11 +320,11 @@ namespace LanreVik
             string sPathForUpdate;
             if (!bNewUpdate)
             {
-                sPathForUpdate = "https://www.alrotra.com/lexware/" + i_sVERSION_LX_YEAR + "/";
+                sPathForUpdate = m_sURL_UPDATE + i_sVERSION_LX_YEAR + "/";
             }
             else
             {
-                sPathForUpdate = "https://www.alrotra.com/lexware/";
+                sPathForUpdate = m_sURL_UPDATE;
             }
 
             WebClient wLatestVersionInterface = new WebClient();
@@ -453,7 +457,7 @@ namespace LanreVik
 
                 try
                 {
-                    string sInterface = "https://support.vendor.example/LanreVik/update.php?a=" + "&b=" + sAppName + "&c=" + sServername;
+                    string sInterface = m_sURL_SUPPORT + "?a=" + "&b=" + sAppName + "&c=" + sServername;
                     wLatestVersionInterface.DownloadString( sInterface );
                 }
                 catch
@@ -465,11 +469,11 @@ namespace LanreVik
 			string sPathForUpdate;
 			if (bNewUpdate)
 			{
-                sPathForUpdate = "https://www.alrotra.com/lexware/" + Program.m_sVERSION_LX_YEAR + "/";
+                sPathForUpdate = m_sURL_UPDATE + Program.m_sVERSION_LX_YEAR + "/";
             }
 			else
 			{
-                sPathForUpdate = "https://www.alrotra.com/lexware/";
+                sPathForUpdate = m_sURL_UPDATE;
             }
 
 			string sLatestVersionServer = null;

@@ -463,6 +463,7 @@ namespace DortaNex
 			// is not retried until ClearCache.
 			if (m_sLX_PATH_DATA == null)
 			{
+				SystemWin.RegistryReader.GetLexRegistryKeys();
 				String l_sPath = SystemWin.RegistryReader.m_sLexDataPath;
 
 				if (!String.IsNullOrEmpty(l_sPath))

@@ -228,6 +228,18 @@ public partial class quote {
     }
 }
 
+namespace BelsaRix.Schema
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.18020")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+    public partial class quotas {
+    }
+}
+
 namespace BelsaRix
 {
     public class Quota : API_Object

@@ -4,7 +4,7 @@ namespace BelsaRix
     {
         #region STATIC   
 
-        public const string m_sAPI_BASE_URL = "https://api.alrotra.com/2.0/";
+        public static readonly string m_sAPI_BASE_URL = System.Configuration.ConfigurationManager.AppSettings["its.url"] ?? "https://api.alrotra.com/2.0/";
 
         private static System.Net.NetworkCredential m_rAPI_Credentials = null;
         private static string m_sAPI_Key = "";
