@@ -12,7 +12,7 @@ namespace LanreVik
     /// </summary>
     public static class Program
     {
-        public const string m_sVERSION_LX_YEAR = "2016";
+        public const string m_sVERSION_LX_YEAR = "2024";
         public const string m_sVERSION_NICE = "2.0.0";
         // The update server keeps one folder per Lexware year.
         public const bool m_bUPDATE_2016 = true;

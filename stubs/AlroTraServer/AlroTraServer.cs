@@ -22,7 +22,7 @@ namespace AlroTraServer
 
         public AlroTraServer(string i_sDataDir = null)
         {
-            m_sDataDir = Path.GetFullPath(i_sDataDir ?? Path.Combine(Path.GetDirectoryName(typeof(AlroTraServer).Assembly.Location), "data"));
+            m_sDataDir = Path.GetFullPath(i_sDataDir ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
         }
 
         public static void Main(string[] i_saArgs)

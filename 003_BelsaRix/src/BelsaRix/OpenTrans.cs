@@ -619,6 +619,9 @@ namespace BelsaRix {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.opentrans.org/XMLSchema/2.1")]
     public enum RFQType {
+
+        /// <remarks/>
+        standard,
     }
 
     /// <remarks/>
