@@ -244,6 +244,7 @@ namespace LanreVik
             this.pbPicL.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pbPicL.TabIndex = 0;
             this.pbPicL.TabStop = false;
+            this.pbPicL.WaitOnLoad = true;
             this.pbPicL.Click += new System.EventHandler(this.pbPic__Click);
             // 
             // tbArticleShortDescI
@@ -713,6 +714,7 @@ namespace LanreVik
             this.pbPicI.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pbPicI.TabIndex = 0;
             this.pbPicI.TabStop = false;
+            this.pbPicI.WaitOnLoad = true;
             this.pbPicI.Click += new System.EventHandler(this.pbPic__Click);
             // 
             // pMainUpper

@@ -168,11 +168,15 @@ INSERT INTO FK_Firma VALUES (0, 2, 0, 1);
 INSERT INTO LX_Firma VALUES ('978');
 INSERT INTO FK_Konfiguration VALUES ('SerienChargenNr', '1');
 INSERT INTO FK_Nummerkreis VALUES (1, 'ART', 1000, 1);
-INSERT INTO FK_Nummerkreis VALUES (2, 'LIEF', 70000, 1);
+INSERT INTO FK_Nummerkreis VALUES (2, 'LIEF', 70002, 1);
 INSERT INTO FK_Nummerkreis VALUES (3, 'AG', 500, 1);
 INSERT INTO FK_Warengruppe VALUES ('1', '0', 'Elektronik', 'Elektr.', 8400, 8120);
 INSERT INTO FK_Warengruppe VALUES ('2', '0', 'Mechanik', 'Mech.', 8400, 8120);
 INSERT INTO FK_Warengruppe VALUES ('11', '1', 'Sensoren', 'Sens.', 8400, 8120);
 INSERT INTO FK_Warengruppe VALUES ('12', '1', 'Antriebe', 'Antr.', 8400, 8120);
+INSERT INTO FK_Lieferant (LieferantenNr, Matchcode, Anschrift_Firma, Anschrift_Strasse, Anschrift_PLZ, Anschrift_Ort)
+    VALUES ('70001', 'BUEROTECH', 'Bürotech Handel GmbH', 'Am Markt 3', '68159', 'Mannheim');
+INSERT INTO FK_Lieferant (LieferantenNr, Matchcode, Anschrift_Firma, Anschrift_Strasse, Anschrift_PLZ, Anschrift_Ort)
+    VALUES ('70002', 'DRUCKERWELT', 'Druckerwelt', 'Hafenstr. 8', '20457', 'Hamburg');
 INSERT INTO FK_Kunde VALUES (1, '10001', 'MUSTERMANN', 10001, '978');
 INSERT INTO FK_Kunde VALUES (2, '10002', 'BEISPIEL AG', 10002, '978');

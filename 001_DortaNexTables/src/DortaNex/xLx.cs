@@ -65,6 +65,7 @@ namespace DortaNex
 			m_sHasGrossPrices = null;
 			m_sHasGrossProfit = null;
 			m_sHasSerialNoMgmt = null;
+			m_sAlroTraSupplierNo = null;
 
 			m_rT_CompanyLX.Refresh();
 			m_rT_CompanySettings.Refresh();
@@ -906,7 +907,7 @@ namespace DortaNex
 		public static String SupplierGetAlroTraSupplierNo()
 		{
 			// An empty result is not treated as cached, so while no AlroTra supplier exists the
-			// lookup is repeated on each call. ClearCache does not reset this value.
+			// lookup is repeated on each call.
 			if (m_sAlroTraSupplierNo == null || m_sAlroTraSupplierNo == "")
 			{
 				SupplierI l_rRow = m_rT_Supplier.GetByCompanyName(m_sALROTRA_GMBH);

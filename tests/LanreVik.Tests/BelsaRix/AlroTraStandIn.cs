@@ -27,6 +27,9 @@ namespace LanreVik.Tests
                     catch( HttpListenerException )
                     {
                     }
+                    catch( System.Net.Sockets.SocketException )
+                    {
+                    }
                 }
             }
             BelsaRix.ITS_API_2_0.SetAPIKey( m_sAPI_KEY, "2016-2.0.0" );

@@ -140,7 +140,9 @@ namespace LanreVik.Tests
             Assert.Equal( "Tenvox TX-200 Laserdrucker", saArticle[ 3 ] );
             Assert.Equal( "199,00", saArticle[ 6 ] );
             Assert.Equal( "4006381333931", saArticle[ 7 ] );
-            Assert.Equal( new[] { "Bürotech Handel GmbH", "AlroTra GmbH" }, xLx.ProductSuppliersGetAll( "A-1001" ) );
+            // The selected supplier's row, then AlroTra's with the product id as its order number.
+            Assert.Equal( new[] { "Bürotech Handel GmbH" }, xLx.ProductSuppliersGetAll( "A-1001" ) );
+            Assert.Equal( new[] { "BT-20017", "1001" }, new DortaNex.Tables.ProductSupply( "A-1001", false ).GetAllOrderNo() );
             Assert.Equal( ITS_API_2_0.m_saDOCMENTS, xLx.DocumentsGetAll( "A-1001" ) );
             Assert.True( File.Exists( saArticle[ 13 ] ) );
         }

@@ -123,7 +123,7 @@ namespace LanreVik.Tests
             Assert.True(xLx.SupplierInsert(null, "AlroTra", "AlroTra GmbH", "Ludwig-Erhard-Allee", "20", "Karlsruhe", "76131"));
             Assert.True(xLx.SupplierInsert(null, "LIEFA", "Lieferant A", "Weg", "1", "Ort", "12345"));
             Assert.True(xLx.SupplierInsert(null, "LIEFB", "Lieferant B", "Weg", "2", "Ort", "12345"));
-            Assert.Equal("70001", xLx.SupplierGetAlroTraSupplierNo());
+            Assert.Equal("70003", xLx.SupplierGetAlroTraSupplierNo());
 
             Assert.True(xLx.ProductSupplyInsert("5001", "1001", 19, 2, new List<string> { "Lieferant A" },
                 new[] { "Lieferant A", "Lieferant B" }, new[] { "Sensor A", "Sensor B" }, new[] { "A-1", "B-1" },
