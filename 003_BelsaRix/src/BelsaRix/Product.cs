@@ -388,9 +388,7 @@ namespace BelsaRix
             l += System.DateTime.Now.Ticks;
             DortaNex.xLx.LogDebug("TIME >>>ProdDocIns: " + l/10000);
 
-            // This receives the raw article-number argument, which may be null, rather than
-            // sArticleNo, which falls back to the puid.
-            DortaNex.xLx.PictureInsert(i_sArticleNo, sProductID, i_sImageUrl, ITS_API_2_0.GetPathAPPDATA_TEMP());
+            DortaNex.xLx.PictureInsert(sArticleNo, sProductID, i_sImageUrl, ITS_API_2_0.GetPathAPPDATA_TEMP());
 
             // Only the product insert's result is returned. The outcomes of the supplier, supply,
             // document and picture inserts are not reflected.
