@@ -1,3 +1,5 @@
+using System.Configuration;
+using System.Data.Odbc;
 using System.Diagnostics;
 using System.IO;
 using DortaNex;
@@ -40,6 +42,21 @@ namespace LanreVik.Tests
             xLx.LxSetDbLoginPassword(xLx.LxEncryptLoginPassword(m_sLOGIN_PASSWORD));
             Assert.True(xLx.SetLXG_FIRMA(i_sCompany));
             xLx.ClearCache();
+        }
+
+        /// <summary>
+        /// One value of company F1's database, read beside the program.
+        /// </summary>
+        public static object Scalar(string i_sSQL, params string[] i_saValues)
+        {
+            using (OdbcConnection rConnection = new OdbcConnection(string.Format(ConfigurationManager.AppSettings["lx.odbc"], "F1", "Supervisor", m_sLOGIN_PASSWORD)))
+            {
+                rConnection.Open();
+                OdbcCommand rCommand = new OdbcCommand(i_sSQL, rConnection);
+                foreach (string sValue in i_saValues)
+                    rCommand.Parameters.Add(new OdbcParameter { Value = sValue });
+                return rCommand.ExecuteScalar();
+            }
         }
     }
 }

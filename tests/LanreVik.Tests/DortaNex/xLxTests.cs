@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Odbc;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -19,18 +18,6 @@ namespace LanreVik.Tests
         {
             LexwareDb.Reset();
             LexwareDb.Login();
-        }
-
-        private static object Scalar(string i_sSQL, params string[] i_saValues)
-        {
-            using (OdbcConnection rConnection = new OdbcConnection(string.Format(System.Configuration.ConfigurationManager.AppSettings["lx.odbc"], "F1", "Supervisor", LexwareDb.m_sLOGIN_PASSWORD)))
-            {
-                rConnection.Open();
-                OdbcCommand rCommand = new OdbcCommand(i_sSQL, rConnection);
-                foreach (string sValue in i_saValues)
-                    rCommand.Parameters.Add(new OdbcParameter { Value = sValue });
-                return rCommand.ExecuteScalar();
-            }
         }
 
         private static void InsertProduct(string i_sPID, string i_sArticleNo, string i_sName, string i_sPrice)
@@ -101,17 +88,17 @@ namespace LanreVik.Tests
             Assert.Equal(new[] { "1001", "MC1001", "1,235", "Sensor", "Lange Beschreibung", "11", "12,50", "4006381333931", "1", "1", "1", "1", "Kurz" },
                 saProduct.Take(13).ToArray());
             Assert.Equal("1002", xLx.GetIDNextArticle().Value);
-            Assert.Equal("C", Scalar("SELECT szUserdefined3 FROM FK_Artikel WHERE ArtikelNr=?", "1001"));
-            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FK_Lagerjournal")));
-            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FK_LagerjournalSerie")));
+            Assert.Equal("C", LexwareDb.Scalar("SELECT szUserdefined3 FROM FK_Artikel WHERE ArtikelNr=?", "1001"));
+            Assert.Equal(1L, Convert.ToInt64(LexwareDb.Scalar("SELECT COUNT(*) FROM FK_Lagerjournal")));
+            Assert.Equal(1L, Convert.ToInt64(LexwareDb.Scalar("SELECT COUNT(*) FROM FK_LagerjournalSerie")));
 
             // the same article again: updated, not added
             InsertProduct("5001", "1001", "Sensor neu", "13");
             saProduct = xLx.ProductGet("1001", 1);
             Assert.Equal("Sensor neu", saProduct[3]);
             Assert.Equal("13,00", saProduct[6]);
-            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FK_Artikel")));
-            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FK_Barcode")));
+            Assert.Equal(1L, Convert.ToInt64(LexwareDb.Scalar("SELECT COUNT(*) FROM FK_Artikel")));
+            Assert.Equal(1L, Convert.ToInt64(LexwareDb.Scalar("SELECT COUNT(*) FROM FK_Barcode")));
             Assert.Equal("0", xLx.ProductGet("1001", 2)[6].Substring(0, 1));
             Assert.Null(xLx.ProductGet("9999", 1));
         }
@@ -131,7 +118,7 @@ namespace LanreVik.Tests
             Assert.Equal(new List<string> { "Lieferant A" }, xLx.ProductSuppliersGetAll("1001"));
             Assert.Equal(new KeyValuePair<string, string>("1001", "Sensor"), xLx.GetProduct("5001"));
             Assert.Equal(new[] { "5001" }, xLx.GetAlroTraPIDsAll());
-            Assert.Equal(10.5, Scalar("SELECT Ek_preis FROM FK_ArtikelLieferant WHERE Bestellnummer=?", "A-1"));
+            Assert.Equal(10.5, LexwareDb.Scalar("SELECT Ek_preis FROM FK_ArtikelLieferant WHERE Bestellnummer=?", "A-1"));
 
             // an article that is not there
             Assert.Throws<Exception>(() => xLx.ProductSupplyInsert("5002", "4711", 19, 0, new List<string>(),
@@ -147,7 +134,7 @@ namespace LanreVik.Tests
                 Assert.True(xLx.ProductDocumentInsert("1001", new[] { "Deeplink", "http://x/1" }, new[] { "HTML", "http://x/2" }, new[] { "PDF", "http://x/3" }, true));
             }
             Assert.Equal(new List<string> { "Deeplink", "HTML", "PDF" }, xLx.DocumentsGetAll("1001"));
-            Assert.Equal(3L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FK_ArtikelDokument")));
+            Assert.Equal(3L, Convert.ToInt64(LexwareDb.Scalar("SELECT COUNT(*) FROM FK_ArtikelDokument")));
             Assert.False(xLx.ProductDocumentInsert("4711", new[] { "a", "b" }, new[] { "a", "b" }, new[] { "a", "b" }, true));
         }
 
@@ -180,14 +167,14 @@ namespace LanreVik.Tests
                 new[] { "10001", "Max Mustermann", "Hauptstr. 1", "76131", "Karlsruhe", "DE" }, "55,00", "65,45", "10,45"));
             Assert.Equal("501", xLx.OrderGet("501"));
             Assert.Null(xLx.OrderGet("502"));
-            Assert.Equal("10001", Convert.ToString(Scalar("SELECT DebitorenNr FROM FK_Auftrag WHERE AuftragsNr=?", "501")));
-            Assert.Equal("Montage", Scalar("SELECT Beschreibung FROM FK_AuftragPos WHERE lPosition=2"));
-            Assert.Equal("1001", Scalar("SELECT ArtikelNr FROM FK_AuftragPos WHERE lPosition=1"));
+            Assert.Equal("10001", Convert.ToString(LexwareDb.Scalar("SELECT DebitorenNr FROM FK_Auftrag WHERE AuftragsNr=?", "501")));
+            Assert.Equal("Montage", LexwareDb.Scalar("SELECT Beschreibung FROM FK_AuftragPos WHERE lPosition=2"));
+            Assert.Equal("1001", LexwareDb.Scalar("SELECT ArtikelNr FROM FK_AuftragPos WHERE lPosition=1"));
 
             // the same number again: no order, so no positions
             Assert.Throws<Exception>(() => xLx.OrderInsert("501", "10001", "MUSTERMANN", saaPositions,
                 new[] { "10001", "", "", "", "", "" }, "0", "0", "0"));
-            Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FK_AuftragPos")));
+            Assert.Equal(2L, Convert.ToInt64(LexwareDb.Scalar("SELECT COUNT(*) FROM FK_AuftragPos")));
         }
 
         [Fact]

@@ -1,6 +1,4 @@
 using System;
-using System.Configuration;
-using System.Data.Odbc;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -48,21 +46,6 @@ namespace LanreVik.Tests
             string sError;
             Assert.True( rConfig.Write( out sError ), sError );
             return rConfig;
-        }
-
-        /// <summary>
-        /// One value of company F1's database.
-        /// </summary>
-        public static object Scalar( string i_sSQL, params string[] i_saValues )
-        {
-            using( OdbcConnection rConnection = new OdbcConnection( string.Format( ConfigurationManager.AppSettings[ "lx.odbc" ], "F1", "Supervisor", LexwareDb.m_sLOGIN_PASSWORD ) ) )
-            {
-                rConnection.Open();
-                OdbcCommand rCommand = new OdbcCommand( i_sSQL, rConnection );
-                foreach( string sValue in i_saValues )
-                    rCommand.Parameters.Add( new OdbcParameter { Value = sValue } );
-                return rCommand.ExecuteScalar();
-            }
         }
 
         public static Thread Start( params string[] i_saArgs )

@@ -119,7 +119,7 @@ namespace LanreVik.Tests
             Assert.NotEqual( "", xLx.GetProduct( "1002" ).Key );
 
             // a price changed in Lexware is set back by the update of all linked products
-            LanreVikRun.Scalar( "UPDATE FK_ArtikelPreis SET Vk_preis_eur = 1 WHERE ArtikelNr = ?", sArticle1 );
+            LexwareDb.Scalar( "UPDATE FK_ArtikelPreis SET Vk_preis_eur = 1 WHERE ArtikelNr = ?", sArticle1 );
             LanreVikRun.Run( "iovis://all", "/unattended" );
             Assert.Equal( "90,00", xLx.ProductGet( sArticle1, 1 )[ 6 ] );
         }
@@ -140,10 +140,10 @@ namespace LanreVik.Tests
             Assert.Equal( "10001", sCustomer );
             Assert.Equal( "501", sOrderNo );
             Assert.Equal( sOrderNo, xLx.OrderGet( sOrderNo ) );
-            Assert.Equal( "10001", LanreVikRun.Scalar( "SELECT KundenNr FROM FK_Auftrag WHERE AuftragsNr = ?", sOrderNo ) );
-            Assert.Equal( "Heidelberg", LanreVikRun.Scalar( "SELECT Anschrift_Ort FROM FK_Auftrag WHERE AuftragsNr = ?", sOrderNo ) );
-            Assert.Equal( 3L, Convert.ToInt64( LanreVikRun.Scalar( "SELECT COUNT(*) FROM FK_AuftragPos WHERE AuftragsNr = ?", sOrderNo ) ) );
-            Assert.Equal( 80.0, Convert.ToDouble( LanreVikRun.Scalar( "SELECT Einzelpreis FROM FK_AuftragPos WHERE AuftragsNr = ? AND Beschreibung = ?", sOrderNo, "Installation vor Ort" ) ) );
+            Assert.Equal( "10001", LexwareDb.Scalar( "SELECT KundenNr FROM FK_Auftrag WHERE AuftragsNr = ?", sOrderNo ) );
+            Assert.Equal( "Heidelberg", LexwareDb.Scalar( "SELECT Anschrift_Ort FROM FK_Auftrag WHERE AuftragsNr = ?", sOrderNo ) );
+            Assert.Equal( 3L, Convert.ToInt64( LexwareDb.Scalar( "SELECT COUNT(*) FROM FK_AuftragPos WHERE AuftragsNr = ?", sOrderNo ) ) );
+            Assert.Equal( 80.0, Convert.ToDouble( LexwareDb.Scalar( "SELECT Einzelpreis FROM FK_AuftragPos WHERE AuftragsNr = ? AND Beschreibung = ?", sOrderNo, "Installation vor Ort" ) ) );
             Assert.NotEqual( "", xLx.GetProduct( "1001" ).Key );
             Assert.NotEqual( "", xLx.GetProduct( "1002" ).Key );
             Assert.Equal( "502", xLx.GetIDNextOrder().Value );
@@ -195,7 +195,7 @@ namespace LanreVik.Tests
 
             string sArticle = xLx.GetProduct( "1001" ).Key;
             Assert.Equal( "Tenvox", xLx.ProductGet( sArticle, 1 )[ 1 ] );
-            Assert.Equal( "Drucker", LanreVikRun.Scalar( "SELECT szUserdefined1 FROM FK_Artikel WHERE ArtikelNr = ?", sArticle ) );
+            Assert.Equal( "Drucker", LexwareDb.Scalar( "SELECT szUserdefined1 FROM FK_Artikel WHERE ArtikelNr = ?", sArticle ) );
         }
 
         [Fact]
