@@ -13,6 +13,8 @@ namespace LanreVik
 	public class fConfigArticleGroups : Form
 	{
 		private String			m_sSelected			= null;
+		// Mono clears the tree's selection once the dialog has closed, so the choice is kept here.
+		private TreeNode		m_rSelectedNode		= null;
 
 		private IContainer		components			= null;
 		private TreeView		tvGroups;
@@ -38,7 +40,7 @@ namespace LanreVik
 		/// </summary>
 		public String GetSelected()
 		{
-			TreeNode rNode = tvGroups.SelectedNode;
+			TreeNode rNode = m_rSelectedNode;
 			if( rNode == null || !( rNode.Tag is KeyValuePair<String, String> ) )
 				return null;
 			return ( (KeyValuePair<String, String>)rNode.Tag ).Key;
@@ -107,6 +109,11 @@ namespace LanreVik
 			return null;
 		}
 
+		private void tvGroups_AfterSelect( object sender, TreeViewEventArgs e )
+		{
+			m_rSelectedNode = e.Node;
+		}
+
 		private void tvGroups_NodeMouseDoubleClick( object sender, TreeNodeMouseClickEventArgs e )
 		{
 			DialogResult = DialogResult.OK;
@@ -134,6 +141,7 @@ namespace LanreVik
 			this.tvGroups.Name = "tvGroups";
 			this.tvGroups.Size = new Size( 360, 400 );
 			this.tvGroups.TabIndex = 0;
+			this.tvGroups.AfterSelect += new TreeViewEventHandler( this.tvGroups_AfterSelect );
 			this.tvGroups.NodeMouseDoubleClick += new TreeNodeMouseClickEventHandler( this.tvGroups_NodeMouseDoubleClick );
 			// 
 			// bOk

@@ -319,10 +319,13 @@ namespace LanreVik
 
         /// <summary>
         /// The spinner and import are stopped again here because closing can happen without CloseMe
-        /// being called. The debug log appears only in attended runs.
+        /// being called. The debug log appears only in attended runs. The tray icon goes while the
+        /// window system is still up; left to its finalizer it crashes Mono's exit.
         /// </summary>
         private void fImport_Article_FormClosed( object sender, FormClosedEventArgs e )
         {
+            m_niBalloonTip.Dispose();
+
             m_rSpinner.Stop();
 
             m_rImport.Stop();

@@ -773,7 +773,7 @@ namespace LanreVik
             this.tlpHeader.ColumnCount = 2;
             this.tlpHeader.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tlpHeader.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tlpHeader.Controls.Add(this.lLexware, 0, 0);
+            this.tlpHeader.Controls.Add(this.lLexware, 1, 0);
             this.tlpHeader.Controls.Add(this.lAlroTra, 0, 0);
             this.tlpHeader.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.tlpHeader.Location = new System.Drawing.Point(0, 60);
@@ -810,7 +810,6 @@ namespace LanreVik
             // bOk
             // 
             this.bOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.bOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bOk.Location = new System.Drawing.Point(12, 674);
             this.bOk.Name = "bOk";
             this.bOk.Size = new System.Drawing.Size(75, 23);

@@ -893,8 +893,8 @@ namespace LanreVik
         }
         /// <summary>
         /// Checks the required fields, checks for duplicates when creating, and checks suppliers.
-        /// Every failing check shows its own message. DialogResult None keeps the dialog open,
-        /// because the designer gives this button DialogResult OK.
+        /// Every failing check shows its own message and keeps the dialog open; only a passed check
+        /// sets DialogResult OK.
         /// </summary>
         private void bOk_Click(object sender, EventArgs e)
         {
@@ -947,6 +947,7 @@ namespace LanreVik
                     this.DialogResult = DialogResult.None;
                     return;
                 }
+                this.DialogResult = DialogResult.OK;
             }
 
             Close();

@@ -194,13 +194,10 @@ namespace LanreVik
 
             if (!bSuccess)
             {
-                // Resetting DialogResult keeps the form open, because bOk carries DialogResult.OK
-                // and would otherwise close it.
-                DialogResult = DialogResult.None;
                 return;
             }
 
-            this.Close();
+            DialogResult = DialogResult.OK;
         }
 
         private void bCancel_Click(object sender, EventArgs e)
@@ -316,7 +313,6 @@ namespace LanreVik
             // bOk
             // 
             this.bOk.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.bOk.DialogResult = DialogResult.OK;
             this.bOk.Location = new Point(3, 108);
             this.bOk.Name = "bOk";
             this.bOk.Size = new Size(75, 23);

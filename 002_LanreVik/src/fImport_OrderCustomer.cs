@@ -52,17 +52,14 @@ namespace LanreVik
             if (lvCustomers.SelectedItems.Count == 0)
             {
                 MessageBox.Show("Sie haben keinen Kunden ausgewählt!", "Fehler");
-                // Resetting DialogResult keeps the form open despite bOk carrying DialogResult.OK.
-                DialogResult = DialogResult.None;
                 return;
             }
 
-            this.Close();
+            DialogResult = DialogResult.OK;
         }
 
         private void lvCustomers_DoubleClick(object sender, EventArgs e)
         {
-            DialogResult = DialogResult.OK;
             bOk_Click(sender, e);
         }
 
@@ -111,7 +108,6 @@ namespace LanreVik
             // bOk
             // 
             this.bOk.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.bOk.DialogResult = DialogResult.OK;
             this.bOk.Location = new Point(12, 402);
             this.bOk.Name = "bOk";
             this.bOk.Size = new Size(75, 23);

@@ -149,12 +149,10 @@ namespace LanreVik
 
             if (!bSuccess)
             {
-                // Resetting DialogResult keeps the form open despite bOk carrying DialogResult.OK.
-                DialogResult = DialogResult.None;
                 return;
             }
 
-            this.Close();
+            DialogResult = DialogResult.OK;
         }
 
         private void bCancel_Click(object sender, EventArgs e)
@@ -164,9 +162,6 @@ namespace LanreVik
 
         private void lvArticles_DoubleClick(object sender, EventArgs e)
         {
-            // Sets OK first because the list is not a dialog button; bOk_Click resets it on
-            // failure.
-            DialogResult = DialogResult.OK;
             bOk_Click(sender, e);
         }
 
@@ -296,7 +291,6 @@ namespace LanreVik
             // 
             // bOk
             // 
-            this.bOk.DialogResult = DialogResult.OK;
             this.bOk.Location = new Point(3, 3);
             this.bOk.Name = "bOk";
             this.bOk.Size = new Size(75, 23);

@@ -15,6 +15,8 @@ namespace LanreVik
         private TreeView tvFields;
         private Button bOk;
         private Button bCancel;
+        // Mono clears the tree's selection once the dialog has closed, so the choice is kept here.
+        private TreeNode m_rSelectedNode;
 
         public fTornerelChoice( )
         {
@@ -75,7 +77,7 @@ namespace LanreVik
         /// </summary>
         public string GetSelectedPath( )
         {
-            TreeNode k_Node = this.tvFields.SelectedNode;
+            TreeNode k_Node = this.m_rSelectedNode;
 
             if( k_Node == null )
             {
@@ -90,12 +92,15 @@ namespace LanreVik
             if( GetSelectedPath() == null )
             {
                 MessageBox.Show( "Bitte wählen Sie ein Feld aus.", "Fehler" );
-                // Resetting DialogResult keeps the form open despite bOk carrying DialogResult.OK.
-                this.DialogResult = DialogResult.None;
                 return;
             }
 
-            this.Close();
+            this.DialogResult = DialogResult.OK;
+        }
+
+        private void tvFields_AfterSelect( object sender, TreeViewEventArgs e )
+        {
+            this.m_rSelectedNode = e.Node;
         }
 
         private void tvFields_NodeMouseDoubleClick( object sender, TreeNodeMouseClickEventArgs e )
@@ -134,12 +139,12 @@ namespace LanreVik
             this.tvFields.Name = "tvFields";
             this.tvFields.Size = new System.Drawing.Size(360, 400);
             this.tvFields.TabIndex = 0;
+            this.tvFields.AfterSelect += tvFields_AfterSelect;
             this.tvFields.NodeMouseDoubleClick += tvFields_NodeMouseDoubleClick;
             // 
             // bOk
             // 
             this.bOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.bOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bOk.Location = new System.Drawing.Point(12, 426);
             this.bOk.Name = "bOk";
             this.bOk.Size = new System.Drawing.Size(75, 23);

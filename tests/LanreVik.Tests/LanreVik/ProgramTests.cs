@@ -51,9 +51,22 @@ namespace LanreVik.Tests
             {
                 Select( cbCompany, "F1" );
                 saGroups = cbArticleGroup.Items.Cast<KeyValuePair<string, string>>().Select( kv => kv.Key ).ToArray();
-                Select( cbArticleGroup, "12" );
+                Select( cbArticleGroup, "1" );
                 LanreVikRun.Get<TextBox>( fConfig, "tbAPI_Key" ).Text = AlroTraStandIn.m_sAPI_KEY;
             } );
+            // the group tree: Elektronik > Sensoren replaces Elektronik in the box
+            LanreVikRun.Click( fConfig, "bArticleGroup" );
+            fConfigArticleGroups fGroups = LanreVikRun.WaitFor<fConfigArticleGroups>( f => LanreVikRun.Get<TreeView>( f, "tvGroups" ).Nodes.Count > 0 );
+            LanreVikRun.Do( fGroups, () =>
+            {
+                TreeView tvGroups = LanreVikRun.Get<TreeView>( fGroups, "tvGroups" );
+                tvGroups.SelectedNode = tvGroups.Nodes.Cast<TreeNode>().First( n => n.Text == "Elektronik" ).Nodes.Cast<TreeNode>().First( n => n.Text == "Sensoren" );
+            } );
+            LanreVikRun.Click( fGroups, "bOk" );
+            string sGroup = null;
+            for( int i = 0; i < 50 && sGroup != "11"; i++, Thread.Sleep( 100 ) )
+                sGroup = (string)fConfig.Invoke( (Func<string>)( () => Item( cbArticleGroup ) ) );
+            Assert.Equal( "11", sGroup );
             LanreVikRun.Click( fConfig, "bOk" );
             Assert.True( rThread.Join( 60000 ) );
 
@@ -61,7 +74,7 @@ namespace LanreVik.Tests
             Config rConfig = new Config();
             Assert.True( rConfig.Read() );
             Assert.Equal( "F1", rConfig.m_sLx_Company );
-            Assert.Equal( "12", rConfig.m_sLx_ArticleGroup );
+            Assert.Equal( "11", rConfig.m_sLx_ArticleGroup );
             Assert.Equal( AlroTraStandIn.m_sAPI_KEY, rConfig.m_sIts_ApiKey );
             Assert.Equal( LexwareDb.m_sLOGIN_PASSWORD, rConfig.m_sLx_DbLoginPassword );
         }
@@ -109,6 +122,26 @@ namespace LanreVik.Tests
         }
 
         [Fact]
+        public void Import_DetailWindowKeepsOpenOnEmptyFieldThenImports()
+        {
+            LanreVikRun.Prepare( c => c.m_eIm_ArticleStock = c.m_eIm_ArticleSerialNo = c.m_eIm_GrossProfit = eMode.Ignore );
+            Thread rThread = LanreVikRun.Start( "iovis://product/1001" );
+
+            fImport_ArticleDetailNew fDetail = LanreVikRun.WaitFor<fImport_ArticleDetailNew>( f => LanreVikRun.Get<TextBox>( f, "tbArticleShortTextL" ).Text != "" );
+            LanreVikRun.Do( fDetail, () => LanreVikRun.Get<TextBox>( fDetail, "tbArticleShortTextL" ).Text = "" );
+            LanreVikRun.Click( fDetail, "bOk" );
+            LanreVikRun.Answer( "Fehler", DialogResult.OK );
+            // still open a while later (Mono closes a dialog after its handler): the text can be corrected
+            Thread.Sleep( 1000 );
+            LanreVikRun.Do( fDetail, () => LanreVikRun.Get<TextBox>( fDetail, "tbArticleShortTextL" ).Text = "Laserdrucker TX-200" );
+            LanreVikRun.Click( fDetail, "bOk" );
+            Assert.True( rThread.Join( 120000 ) );
+            LexwareDb.Login();
+
+            Assert.NotEqual( "", xLx.GetProduct( "1001" ).Key );
+        }
+
+        [Fact]
         public void Import_ProductListThenAllLinkedProductsUnattended()
         {
             LanreVikRun.Prepare();
@@ -133,6 +166,12 @@ namespace LanreVik.Tests
             fImport_Order fOrder = LanreVikRun.WaitFor<fImport_Order>( f => LanreVikRun.Get<TextBox>( f, "tbOrderNo" ).Text != "" );
             string sCustomer = (string)fOrder.Invoke( (Func<string>)( () => Item( LanreVikRun.Get<ComboBox>( fOrder, "cbCustomer" ) ) ) );
             string sOrderNo = (string)fOrder.Invoke( (Func<string>)( () => LanreVikRun.Get<TextBox>( fOrder, "tbOrderNo" ).Text ) );
+            LanreVikRun.Do( fOrder, () => LanreVikRun.Get<TextBox>( fOrder, "tbOrderNo" ).Text = "" );
+            LanreVikRun.Click( fOrder, "bOk" );
+            LanreVikRun.Answer( "Fehler", DialogResult.OK );
+            // still open a while later: the number can be given again
+            Thread.Sleep( 1000 );
+            LanreVikRun.Do( fOrder, () => LanreVikRun.Get<TextBox>( fOrder, "tbOrderNo" ).Text = sOrderNo );
             LanreVikRun.Click( fOrder, "bOk" );
             Assert.True( rThread.Join( 120000 ) );
             LexwareDb.Login();
