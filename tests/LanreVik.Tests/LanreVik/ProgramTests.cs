@@ -63,10 +63,7 @@ namespace LanreVik.Tests
                 tvGroups.SelectedNode = tvGroups.Nodes.Cast<TreeNode>().First( n => n.Text == "Elektronik" ).Nodes.Cast<TreeNode>().First( n => n.Text == "Sensoren" );
             } );
             LanreVikRun.Click( fGroups, "bOk" );
-            string sGroup = null;
-            for( int i = 0; i < 50 && sGroup != "11"; i++, Thread.Sleep( 100 ) )
-                sGroup = (string)fConfig.Invoke( (Func<string>)( () => Item( cbArticleGroup ) ) );
-            Assert.Equal( "11", sGroup );
+            LanreVikRun.WaitFor<fConfig>( f => Item( cbArticleGroup ) == "11" );
             LanreVikRun.Click( fConfig, "bOk" );
             Assert.True( rThread.Join( 60000 ) );
 
