@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 using DortaNex.SQLAnywhere;
@@ -51,7 +52,7 @@ namespace DortaNex.Tables
 
             double      dWeight;
 
-            double.TryParse(i_sWeight, out dWeight);
+            double.TryParse(i_sWeight, NumberStyles.Float, new CultureInfo("de-DE"), out dWeight);
             string      sWeight     = Math.Round(dWeight, 3).ToString().Replace(',', '.');
 
 

@@ -743,7 +743,7 @@ namespace DortaNex
 
 						String l_sPricePurchase = l_rRow.GetProductSupply().GetPriceAverage();
 						// The summed value is passed to the order insert as l_dDelta.
-						Decimal l_dCostsSum = l_dPriceSum - l_dPriceSell * String2Decimal(l_sPricePurchase);
+						Decimal l_dCostsSum = l_dPriceSum - String2Decimal(l_saProduct[2]) * String2Decimal(l_sPricePurchase);
 
 						l_dDelta = l_dDelta + l_dCostsSum;
 					}
@@ -901,7 +901,7 @@ namespace DortaNex
 
 		public static String[] SupplierGetAlroTra()
 		{
-			return m_rT_Supplier.GetByCompanyName(m_sALROTRA_GMBH).GetArray();
+			return m_rT_Supplier.GetByCompanyName(m_sALROTRA_GMBH)?.GetArray();
 		}
 
 		public static String SupplierGetAlroTraSupplierNo()
@@ -1061,6 +1061,10 @@ namespace DortaNex
 				{
 					// Any download or file error returns false before the database row is written.
 					return false;
+				}
+				finally
+				{
+					l_rClient.Dispose();
 				}
 
 				String l_sNewID;

@@ -92,6 +92,12 @@ namespace LanreVik.Tests
             Assert.Equal(1L, Convert.ToInt64(LexwareDb.Scalar("SELECT COUNT(*) FROM FK_Lagerjournal")));
             Assert.Equal(1L, Convert.ToInt64(LexwareDb.Scalar("SELECT COUNT(*) FROM FK_LagerjournalSerie")));
 
+            // the weight's decimal comma is read as such where the culture has a decimal point
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            InsertProduct("5001", "1001", "Sensor", "12,5");
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            Assert.Equal(1.235, Convert.ToDouble(LexwareDb.Scalar("SELECT Gewicht FROM FK_Artikel WHERE ArtikelNr=?", "1001")));
+
             // the same article again: updated, not added
             InsertProduct("5001", "1001", "Sensor neu", "13");
             saProduct = xLx.ProductGet("1001", 1);
@@ -107,6 +113,7 @@ namespace LanreVik.Tests
         public void SupplierAndProductSupply()
         {
             InsertProduct("5001", "1001", "Sensor", "12,5");
+            Assert.Null(xLx.SupplierGetAlroTra());
             Assert.True(xLx.SupplierInsert(null, "AlroTra", "AlroTra GmbH", "Ludwig-Erhard-Allee", "20", "Karlsruhe", "76131"));
             Assert.True(xLx.SupplierInsert(null, "LIEFA", "Lieferant A", "Weg", "1", "Ort", "12345"));
             Assert.True(xLx.SupplierInsert(null, "LIEFB", "Lieferant B", "Weg", "2", "Ort", "12345"));
@@ -119,6 +126,11 @@ namespace LanreVik.Tests
             Assert.Equal(new KeyValuePair<string, string>("1001", "Sensor"), xLx.GetProduct("5001"));
             Assert.Equal(new[] { "5001" }, xLx.GetAlroTraPIDsAll());
             Assert.Equal(10.5, LexwareDb.Scalar("SELECT Ek_preis FROM FK_ArtikelLieferant WHERE Bestellnummer=?", "A-1"));
+
+            // the next company's AlroTra supplier, not the cached one of the company before
+            LexwareDb.Scalar("UPDATE FK_Lieferant SET LieferantenNr='70009' WHERE LieferantenNr='70003'");
+            xLx.ClearCache();
+            Assert.Equal("70009", xLx.SupplierGetAlroTraSupplierNo());
 
             // an article that is not there
             Assert.Throws<Exception>(() => xLx.ProductSupplyInsert("5002", "4711", 19, 0, new List<string>(),

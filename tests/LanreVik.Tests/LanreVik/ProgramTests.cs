@@ -178,6 +178,8 @@ namespace LanreVik.Tests
             Assert.Equal( sOrderNo, xLx.OrderGet( sOrderNo ) );
             Assert.Equal( "10001", LexwareDb.Scalar( "SELECT KundenNr FROM FK_Auftrag WHERE AuftragsNr = ?", sOrderNo ) );
             Assert.Equal( "Heidelberg", LexwareDb.Scalar( "SELECT Anschrift_Ort FROM FK_Auftrag WHERE AuftragsNr = ?", sOrderNo ) );
+            // sums less quantity times the average purchase price: 298 - 2 * 100 and 25,50 - 20
+            Assert.Equal( 103.5, Convert.ToDouble( LexwareDb.Scalar( "SELECT Rohgewinn FROM FK_Auftrag WHERE AuftragsNr = ?", sOrderNo ) ) );
             Assert.Equal( 3L, Convert.ToInt64( LexwareDb.Scalar( "SELECT COUNT(*) FROM FK_AuftragPos WHERE AuftragsNr = ?", sOrderNo ) ) );
             Assert.Equal( 80.0, Convert.ToDouble( LexwareDb.Scalar( "SELECT Einzelpreis FROM FK_AuftragPos WHERE AuftragsNr = ? AND Beschreibung = ?", sOrderNo, "Installation vor Ort" ) ) );
             Assert.NotEqual( "", xLx.GetProduct( "1001" ).Key );
