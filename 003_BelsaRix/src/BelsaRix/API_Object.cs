@@ -54,7 +54,8 @@ namespace BelsaRix
         protected string GetSourceXML()
         {
             // Once text is cached, no further request is made, even if it came from a file. After
-            // a failed request the field stays null, so the next call tries again.
+            // a failed request the field stays null, so the next call tries again, and a success
+            // clears the recorded error.
             if (m_sSourceXML == null)
             {
                 string sURI = ITS_API_2_0.m_sAPI_BASE_URL + GetURLPart();
@@ -69,6 +70,8 @@ namespace BelsaRix
                     // The response body is always decoded as UTF-8, whatever charset the server
                     // declares.
                     m_sSourceXML = System.Text.Encoding.UTF8.GetString(data);
+                    // The error of an earlier failed try no longer holds.
+                    SetLastError((string)null);
                 }
                 catch (System.Net.WebException ex)
                 {
@@ -79,6 +82,7 @@ namespace BelsaRix
                     {
                         System.Net.HttpWebResponse resp = (System.Net.HttpWebResponse)ex.Response;
                         string sMessage = new System.IO.StreamReader(resp.GetResponseStream()).ReadToEnd();
+                        resp.Close();
                         sMessage += "\n(HTTP Error " + (int)resp.StatusCode + " " + resp.StatusDescription;
                         sMessage += ")";
                         SetLastError(sMessage);

@@ -48,10 +48,9 @@ namespace BelsaRix
         public int GetAllSuppliersNo()
         {
             int iNoOfSuppliers = 0;
-            // GetXMLProduct returns null when the fetch or parse fails, and this line then throws
-            // a NullReferenceException. The same applies to the other callers that dereference it
-            // directly.
-            supplierItem[] caSuppliers = GetXMLProduct().supplierItems;
+            // GetXMLProduct returns null when the fetch or parse fails; such a product counts no
+            // suppliers.
+            supplierItem[] caSuppliers = GetXMLProduct()?.supplierItems;
             if (caSuppliers != null && caSuppliers.Length > 0)
             {
                 iNoOfSuppliers = caSuppliers.Length;
@@ -81,7 +80,7 @@ namespace BelsaRix
 
         public string GetProductName()
         {
-            return GetXMLProduct().productNameWithManufacturer;
+            return GetXMLProduct()?.productNameWithManufacturer;
         }
 
         /// <summary>Gibt den günstigsten Preis aller beinhalten(echten) Lieferanten zurück.</summary>
@@ -121,11 +120,11 @@ namespace BelsaRix
                         foreach (supplierPriceInfo oPriceInfo in caPriceInfos)
                         {
                             decimal dSm = oPriceInfo.price;
-                            // A stored price of 0 is always replaced, so a zero tier never wins
-                            // over a positive one. Example: for tiers 0, 12, 10 the result is the
-                            // tier with 10.
+                            // A stored price of 0 is always replaced and a later 0 is skipped, so a
+                            // zero tier never wins over a positive one. Example: for tiers 0, 12, 10
+                            // or 12, 10, 0 the result is the tier with 10.
                             if (oPriceSmallest == null ||
-                                oPriceSmallest.price == (decimal).0 || dSm < oPriceSmallest.price)
+                                oPriceSmallest.price == (decimal).0 || (dSm != (decimal).0 && dSm < oPriceSmallest.price))
                             {
                                 oPriceSmallest = oPriceInfo;
                             }
@@ -155,7 +154,7 @@ namespace BelsaRix
             }
             else
             {
-                productPriceInfo oPriceInfo = GetXMLProduct().productPriceInfo;
+                productPriceInfo oPriceInfo = GetXMLProduct()?.productPriceInfo;
                 if (oPriceInfo != null)
                 {
                     dMinPriceVAT = oPriceInfo.priceCalcVat;
@@ -177,7 +176,7 @@ namespace BelsaRix
         public List<supplierItem> GetPartnerSuppliers()
         {
             List<supplierItem> supliersSmall = new List<supplierItem>();
-            supplierItem[] caSuppliers = GetXMLProduct().supplierItems;
+            supplierItem[] caSuppliers = GetXMLProduct()?.supplierItems;
             if (caSuppliers != null)
             {
                 for (int iLoop = 0; iLoop < caSuppliers.Length; iLoop++)
@@ -269,7 +268,7 @@ namespace BelsaRix
                         {
                             decimal dSm = oPriceInfo.price;
                             if (oPriceSmallest == null ||
-                                oPriceSmallest.price == (decimal)0 || dSm < oPriceSmallest.price)
+                                oPriceSmallest.price == (decimal)0 || (dSm != (decimal)0 && dSm < oPriceSmallest.price))
                             {
                                 oPriceSmallest = oPriceInfo;
                             }
@@ -425,9 +424,8 @@ namespace BelsaRix
                     PropertyInfo pi = rapiLast[iLoop];
                     if (pi.Name == isFragment)
                     {
-                        // If an intermediate value is null, the next GetValue call throws. A null
-                        // final value yields "".
-                        o = pi.GetValue(o, null);
+                        // A null value along the path, or a product that did not load, yields "".
+                        o = o == null ? null : pi.GetValue(o, null);
                         rapiLast = pi.PropertyType.GetProperties();
                         bFound = true;
                         break;

@@ -9,7 +9,8 @@ namespace LanreVik.Tests
     /// <summary>
     /// The catalogue API's classes against the AlroTra stand-in and its data
     /// (stubs/AlroTraServer/data): product 1001 has partner suppliers in conditions 1, 4 (used)
-    /// and 9, one without customer number and one without a price; quote Q-1001 has two catalogue
+    /// and 9, one without customer number and one without a price, and price tiers of 0 before and
+    /// after the positive ones; quote Q-1001 has two catalogue
     /// positions and a manual one.
     /// </summary>
     public class BelsaRixTests
@@ -78,7 +79,13 @@ namespace LanreVik.Tests
             Assert.True( ITS_API_2_0.Check_API_Key() );
             ITS_API_2_0.SetAPIKey( "ALRO-FALSCH", "2016-2.0.0" );
             Assert.False( ITS_API_2_0.Check_API_Key() );
+            Product rProduct = new Product( "1001" );
+            Assert.Null( rProduct.GetXMLProduct() );
             ITS_API_2_0.SetAPIKey( AlroTraStandIn.m_sAPI_KEY, "2016-2.0.0" );
+
+            // tried again with the right key: loaded, and the refusal no longer counts
+            Assert.NotNull( rProduct.GetXMLProduct() );
+            Assert.True( rProduct.IsOK() );
         }
 
         [Fact]
@@ -115,6 +122,9 @@ namespace LanreVik.Tests
 
             Assert.Null( rProduct.GetXMLProduct() );
             Assert.Contains( "404", rProduct.GetLastError() );
+            Assert.Equal( 0, rProduct.GetAllSuppliersNo() );
+            Assert.Empty( rProduct.GetPartnerSuppliers() );
+            Assert.Equal( "", rProduct.GetValue( "manufacturer>name" ) );
             Assert.Empty( rQuote.GetPositions() );
             Assert.Contains( "404", rQuote.GetLastError() );
         }
