@@ -539,16 +539,16 @@ namespace LanreVik
             RegistryKey reg = Registry.ClassesRoot;
             try
             {
-                RegistryKey iovis = reg.OpenSubKey( "iovis", true );
+                using( RegistryKey iovis = reg.OpenSubKey( "iovis" ) )
                 if( iovis != null )
                 {
-                    RegistryKey shell = iovis.OpenSubKey( "shell" );
+                    using( RegistryKey shell = iovis.OpenSubKey( "shell" ) )
                     if( shell != null )
                     {
-                        RegistryKey open = shell.OpenSubKey( "open" );
+                        using( RegistryKey open = shell.OpenSubKey( "open" ) )
                         if( open != null )
                         {
-                            RegistryKey command = open.OpenSubKey( "command" );
+                            using( RegistryKey command = open.OpenSubKey( "command" ) )
                             if( command != null )
                             {
                                 object oVal = command.GetValue( "" );

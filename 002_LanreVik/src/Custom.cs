@@ -97,7 +97,7 @@ namespace LanreVik {
                 if( sLine.StartsWith( "#" ) ) {
                     continue;
                 }
-                string[] saSplit = sLine.Split( '=' );
+                string[] saSplit = sLine.Split( new char[] { '=' }, 2 );
                 if( saSplit.Length != 2 ) {
                     continue;
                 }

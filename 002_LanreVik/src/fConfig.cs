@@ -551,24 +551,23 @@ namespace LanreVik
 
 		private void bCustom_Click( object sender, EventArgs e )
 		{
-			new Custom();
+			var cCustom = new Custom();
 
 			var ofd = new System.Windows.Forms.OpenFileDialog();
 			ofd.FileName = "custom";
 			ofd.CheckFileExists = true;
 			if( ofd.ShowDialog() != DialogResult.OK )
 				return;
-			// The selected file is copied over the "custom" file in the program data folder. Copy
-			// errors are swallowed, and the label below shows whether a usable mapping is in
-			// place.
+			// The selected file is read and checked, then copied over the "custom" file in the
+			// program data folder. Copy errors are reported, and the label below shows whether a
+			// usable mapping is in place.
 			String sCustomFile = ofd.FileName;
 			if( ! String.IsNullOrEmpty( sCustomFile ) )
 			{
 				var bSuccess = false;
 				try
 				{
-					System.IO.File.Exists( sCustomFile );
-					bSuccess = true;
+					bSuccess = cCustom.Read( sCustomFile ) && cCustom.Is();
 				}
 				catch
 				{
@@ -586,6 +585,7 @@ namespace LanreVik
 					}
 					catch( Exception )
 					{
+						MessageBox.Show( text: "Fehler beim Speichern der Datei.", caption: "Fehler" );
 					}
 				}
 			}

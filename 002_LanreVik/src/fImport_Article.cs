@@ -261,6 +261,7 @@ namespace LanreVik
         /// </summary>
         public void ShowArticleDetail( KeyValuePair<string, string> i_kvArticle, Product i_rProduct )
         {
+            m_fImport_ArticleDetail?.Dispose();
             m_fImport_ArticleDetail = new fImport_ArticleDetailNew( m_rConfig, i_kvArticle, i_rProduct );
             m_fImport_ArticleDetail.StartPosition = FormStartPosition.Manual;
             m_fImport_ArticleDetail.Location = this.Location;

@@ -17,6 +17,7 @@ namespace LanreVik
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.tlpMain = new System.Windows.Forms.TableLayoutPanel();
             this.tlpArticleFields = new System.Windows.Forms.TableLayoutPanel();
             this.lPicture = new System.Windows.Forms.Label();

@@ -98,6 +98,7 @@ namespace LanreVik
             {
                 if (!DlgMessageBox.Msg.ShowQuestion(m_rProduct.GetProductName() + "\n" + "Keine Lieferanten (Partner) zum Produkt gefunden." + "\n" + "\n" + "Trotzdem importieren?", false))
                 {
+                    Owner.Cursor = Cursors.Default;
                     Close();
                     return;
                 }
@@ -161,8 +162,8 @@ namespace LanreVik
 
             // The dialog closes right after showing in two cases: it is unattended, or every
             // editable field already matched. Ignore means nothing needs writing, OK means an
-            // update is pending.
-            if (m_bCloseAfterShow || m_bUnattended)
+            // update is pending. A Cancel from the unattended OK's checks stays.
+            if ((m_bCloseAfterShow || m_bUnattended) && DialogResult != DialogResult.Cancel)
             {
                 if (m_bUnattended || !m_bUpdateNeeded)
                 {
@@ -598,7 +599,7 @@ namespace LanreVik
             #endregion
             #region other initializations
 
-            ToolTip tt = new ToolTip();
+            ToolTip tt = new ToolTip(components);
             tt.SetToolTip(tbArticleLongDescI, tbArticleLongDescI.Text);
 
             // Each Lexware box remembers its starting text in Tag so that clearing an
@@ -1421,6 +1422,7 @@ namespace LanreVik
             fSI.Left = fSI.Left + 50;
             fSI.Top = fSI.Top + 50;
             fSI.ShowDialog(this);
+            fSI.Dispose();
         }
 
         /// <summary>

@@ -219,6 +219,7 @@ namespace LanreVik
                 // one.
                 FillComboBox(cbCustomer, customers, cust.Key, m_sCustomerName + m_sNEU_ANLEGEN);
             }
+            fNewCustomer.Dispose();
         }
 
         protected override void Dispose(bool disposing)

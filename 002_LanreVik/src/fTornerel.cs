@@ -125,6 +125,8 @@ namespace LanreVik
                         k_ComboBox.SelectedItem = k_sNew;
                     }
                 }
+
+                k_fTornerelChoice.Dispose();
             }
         }
 

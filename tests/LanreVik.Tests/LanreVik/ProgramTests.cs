@@ -116,6 +116,12 @@ namespace LanreVik.Tests
             Assert.Equal( new List<string> { "Bürotech Handel GmbH", "Druckerwelt" }, xLx.ProductSuppliersGetAll( kvArticle.Key ) );
             Assert.Equal( 3, xLx.DocumentsGetAll( kvArticle.Key ).Count );
             Assert.True( File.Exists( saArticle[ 13 ] ), saArticle[ 13 ] );
+
+            // the next article number is taken in Lexware already: the checks stop the run, nothing is written
+            LexwareDb.Scalar( "INSERT INTO FK_Artikel (ArtikelNr, Matchcode) VALUES (?, ?)", "1002", "EIGEN" );
+            xLx.ClearCache();
+            LanreVikRun.Run( "iovis://product/1002", "/unattended" );
+            Assert.Equal( "", xLx.GetProduct( "1002" ).Key );
         }
 
         [Fact]
@@ -224,7 +230,8 @@ namespace LanreVik.Tests
         {
             LanreVikRun.Prepare();
             Custom rCustom = new Custom();
-            rCustom.m_saApiKeys = new[] { "ALRO-ANDERER", AlroTraStandIn.m_sAPI_KEY };
+            // a key may end in "=", as base64 keys do
+            rCustom.m_saApiKeys = new[] { "QUxSTy1BTkRFUkVS==", AlroTraStandIn.m_sAPI_KEY };
             rCustom.m_sMatchcode = "product>manufacturer>name";
             rCustom.m_sCustom1 = "productSubType";
             Assert.True( rCustom.Write( Path.Combine( Program.GetPath_USER_APP_DATA(), "custom" ) ) );
