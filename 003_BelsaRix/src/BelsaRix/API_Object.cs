@@ -71,7 +71,7 @@ namespace BelsaRix
                     // declares.
                     m_sSourceXML = System.Text.Encoding.UTF8.GetString(data);
                     // The error of an earlier failed try no longer holds.
-                    SetLastError((string)null);
+                    m_sLastError = null;
                 }
                 catch (System.Net.WebException ex)
                 {
