@@ -428,9 +428,11 @@ namespace LanreVik
                     {
                         sWindowsLocation = sWindowsLocation.Substring( 0, 1 ).ToUpper();
                     }
-                    ManagementObjectSearcher driveSerialNumber = new ManagementObjectSearcher(
-                    "SELECT * FROM win32_logicaldisk" );
-                    foreach( ManagementObject drive in driveSerialNumber.Get() )
+                    using( ManagementObjectSearcher driveSerialNumber = new ManagementObjectSearcher(
+                    "SELECT * FROM win32_logicaldisk" ) )
+                    using( ManagementObjectCollection rDrives = driveSerialNumber.Get() )
+                    foreach( ManagementObject drive in rDrives )
+                    using( drive )
                     {
                         string deviceId = (string) drive[ "DeviceID" ];
 

@@ -106,7 +106,7 @@ namespace LanreVik
             this.tlpMain.RowCount = 4;
             this.tlpMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 50F));
             this.tlpMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 10F));
-            this.tlpMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 10F));
+            this.tlpMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 14F));
             this.tlpMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tlpMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
             this.tlpMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
@@ -779,11 +779,11 @@ namespace LanreVik
             this.tlpHeader.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.tlpHeader.Location = new System.Drawing.Point(0, 60);
             this.tlpHeader.Margin = new System.Windows.Forms.Padding(0);
-            this.tlpHeader.MinimumSize = new System.Drawing.Size(0, 400);
+            this.tlpHeader.MinimumSize = new System.Drawing.Size(0, 14);
             this.tlpHeader.Name = "tlpHeader";
             this.tlpHeader.RowCount = 1;
             this.tlpHeader.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tlpHeader.Size = new System.Drawing.Size(742, 400);
+            this.tlpHeader.Size = new System.Drawing.Size(742, 14);
             this.tlpHeader.TabIndex = 33;
             // 
             // lLexware
