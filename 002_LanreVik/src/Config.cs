@@ -404,9 +404,11 @@ namespace LanreVik
                     BelsaRix.ITS_API_2_0.SetAPIKey( sServername, Program.m_sVERSION_LX_YEAR + "-" + Program.m_sVERSION_NICE );
                     if( BelsaRix.ITS_API_2_0.Check_API_Key() )
                     {
-                        SHA1CryptoServiceProvider sh = new SHA1CryptoServiceProvider();
-                        UTF8Encoding enc = new UTF8Encoding();
-                        byte[] b = sh.ComputeHash( enc.GetBytes( sServername ) );
+                        using( SHA1CryptoServiceProvider sh = new SHA1CryptoServiceProvider() )
+                        {
+                            UTF8Encoding enc = new UTF8Encoding();
+                            byte[] b = sh.ComputeHash( enc.GetBytes( sServername ) );
+                        }
                     }
                     else
                     {
@@ -487,6 +489,7 @@ namespace LanreVik
 			catch( Exception )
 			{
 			}
+			wLatestVersionInterface.Dispose();
 			if( sLatestVersionServer != null )
 			{
 				bool bUpdate = false;
