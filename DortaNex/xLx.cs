@@ -121,7 +121,7 @@ namespace DortaNex
 				throw new Exception("Lexware Jahr ungültig: " + i_sLX_VERSION_YEAR);
 
 			// Keeps only the last two characters of the year, which must be four characters
-			// starting with "20"; the short form is what LxIsVersíonSupported compares against the
+			// starting with "20"; the short form is what LxIsVersionSupported compares against the
 			// start of the database version.
 			m_sLX_DB_VERSION = i_sLX_VERSION_YEAR.Substring(2, 2);
 			// The input was already checked for length and prefix, but the last two characters are
@@ -203,7 +203,7 @@ namespace DortaNex
 				m_rMessageHandler.LogDebug(i_sDebug);
 		}
 
-		public static String NumberPad(String i_sNumber, Int32 l_iDecimals)
+		public static String NumberPad(String i_sNumber, Int32 i_iDecimals)
 		{
 			// Only a comma counts as the decimal separator here, because the price strings arrive
 			// in that form.
@@ -222,8 +222,8 @@ namespace DortaNex
 			// The check uses the length from before a comma was appended. It pads only when the
 			// number has fewer decimals than wanted and never shortens it: "12,5" with 2 becomes
 			// "12,50", and "12" becomes "12,00".
-			if ((l_iFoundAtIndex != -1) && (l_iFoundAtIndex >= (l_iLength - l_iDecimals)))
-				i_sNumber = i_sNumber.PadRight(l_iFoundAtIndex + l_iDecimals + 1, '0');
+			if ((l_iFoundAtIndex != -1) && (l_iFoundAtIndex >= (l_iLength - i_iDecimals)))
+				i_sNumber = i_sNumber.PadRight(l_iFoundAtIndex + i_iDecimals + 1, '0');
 
 			return i_sNumber;
 		}
@@ -264,7 +264,7 @@ namespace DortaNex
 			if (!C_HasGrossPrices() | i_bForce)
 			{
 				var tax = 1 + ((decimal)i_dVat / 100);
-				i_dNumber = i_dNumber *= tax; // if product pirce is not yet the gross price add VAT
+				i_dNumber *= tax; // if product price is not yet the gross price add VAT
 			}
 
 			return Math.Round(i_dNumber, C_GetPriceDecimals());
@@ -277,7 +277,7 @@ namespace DortaNex
 			if (!C_HasGrossPrices())
 			{
 				var tax = 1 + ((decimal)i_dVat / 100);
-				i_dNumber = i_dNumber /= tax; // remove VAT to get net price
+				i_dNumber /= tax; // remove VAT to get net price
 			}
 
 			return Math.Round(i_dNumber, C_GetPriceDecimals());
@@ -339,7 +339,7 @@ namespace DortaNex
 
 			try
 			{
-                l_sPassword = LE_CO_EN_ENSTR(i_sPassword);
+                l_sPassword = EncodeString(i_sPassword);
             }
 			catch (Exception)
 			{
@@ -348,7 +348,7 @@ namespace DortaNex
 			return l_sPassword;
 		}
 
-		private static String LE_CO_EN_ENSTR(string i_sString)
+		private static String EncodeString(string i_sString)
 		{
 			return Encryption.EncodeString(i_sString);
 		}
@@ -363,7 +363,7 @@ namespace DortaNex
 
 			try
 			{
-                l_sPassword = LE_CO_DE_ENSTR(i_sPassword);
+                l_sPassword = DecodeString(i_sPassword);
 			}
 			catch (Exception)
 			{
@@ -372,21 +372,21 @@ namespace DortaNex
 			return l_sPassword;
 		}
 
-		private static String LE_CO_DE_ENSTR(string i_sString)
+		private static String DecodeString(string i_sString)
 		{
 			return Encryption.DecodeString(i_sString);
 		}
 
 		public static void LxIsDBAlive()
 		{
-			var i_sFirma = GetLXG_FIRMA();
+			var l_sFirma = GetLXG_FIRMA();
 
 			// With no company set, this only checks the general connection; otherwise it
 			// reconnects to the company with the stored user.
-			if (i_sFirma == null)
+			if (l_sFirma == null)
 				SQLAnywhereConnection.SetSQLAnywhereConnection(m_sLx_DbLoginPassword);
 			else
-				SQLAnywhereConnection.SetSQLAnywhereConnection(i_sFirma, m_sLx_DbLoginPassword, m_sLx_DbUserName, m_sLx_DbUserPassword);
+				SQLAnywhereConnection.SetSQLAnywhereConnection(l_sFirma, m_sLx_DbLoginPassword, m_sLx_DbUserName, m_sLx_DbUserPassword);
 		}
 
 		public static Boolean LxHasSupervisor()
@@ -415,7 +415,7 @@ namespace DortaNex
 			return l_rRow == null ? null : l_rRow.GetName();
 		}
 
-		public static Boolean LxIsVersíonSupported()
+		public static Boolean LxIsVersionSupported()
 		{
 			// SetLX_VERSION_YEAR must run first.
 			if (String.IsNullOrEmpty(m_sLX_DB_VERSION))
@@ -723,13 +723,13 @@ namespace DortaNex
 
 			foreach (String[] l_saProduct in i_saaProducts)
 			{
-				String l_sArticleNo = l_saProduct[0];
+				String l_sAlroTraPID = l_saProduct[0];
 
 				// Lines with a PID that is not found in the database are dropped from the order
 				// without notice.
-				if (l_sArticleNo != null && l_sArticleNo != "")
+				if (l_sAlroTraPID != null && l_sAlroTraPID != "")
 				{
-					ProductI l_rRow = m_rT_Product.GetByAlroTra_PID(l_sArticleNo);
+					ProductI l_rRow = m_rT_Product.GetByAlroTra_PID(l_sAlroTraPID);
 
 					if (l_rRow != null)
 					{
@@ -743,9 +743,9 @@ namespace DortaNex
 
 						String l_sPricePurchase = l_rRow.GetProductSupply().GetPriceAverage();
 						// The summed value is passed to the order insert as l_dDelta.
-						Decimal l_dCostsSum = l_dPriceSum - String2Decimal(l_saProduct[2]) * String2Decimal(l_sPricePurchase);
+						Decimal l_dGrossProfit = l_dPriceSum - String2Decimal(l_saProduct[2]) * String2Decimal(l_sPricePurchase);
 
-						l_dDelta = l_dDelta + l_dCostsSum;
+						l_dDelta = l_dDelta + l_dGrossProfit;
 					}
 				}
 				else
@@ -802,13 +802,13 @@ namespace DortaNex
 				{
                     // The AlroTra supplier number is passed to GetAllSupplierNo. Suppliers that
                     // are not found appear as "" names, so the count still matches.
-                    foreach (String cSupplierNo in l_rRow.GetProductSupply().GetAllSupplierNo(SupplierGetAlroTraSupplierNo()))
+                    foreach (String l_sSupplierNo in l_rRow.GetProductSupply().GetAllSupplierNo(SupplierGetAlroTraSupplierNo()))
                     {
-                        SupplierI rSupplierRow = m_rT_Supplier.GetBySupplierNo(cSupplierNo);
+                        SupplierI l_rSupplierRow = m_rT_Supplier.GetBySupplierNo(l_sSupplierNo);
                         String l_sSupplierName = "";
 
-                        if (rSupplierRow != null)
-                            l_sSupplierName = rSupplierRow.GetCompanyName();
+                        if (l_rSupplierRow != null)
+                            l_sSupplierName = l_rSupplierRow.GetCompanyName();
 
                         l_saSuppliers.Add(l_sSupplierName);
                     }
@@ -864,11 +864,11 @@ namespace DortaNex
 			return null;
 		}
 
-		public static Boolean ProductInsert(String i_sITSsope_PID, String i_sMatchcode, String i_sArticleNo, String i_sWeight, String i_sName, String i_sShortDesc, String i_sLongDesc, String i_sGroup,
+		public static Boolean ProductInsert(String i_sAlroTra_PID, String i_sMatchcode, String i_sArticleNo, String i_sWeight, String i_sName, String i_sShortDesc, String i_sLongDesc, String i_sGroup,
 			String i_sPrice, Int32 i_iPriceGroup, String i_sBarcode, Boolean i_bStockItem, Boolean i_bSerialNo, Boolean i_bGrossProfit, String i_sGrossProfit, String i_sGrossProfitMan,
 			List<String> i_saCustomFields)
 		{
-			return m_rT_Product.Insert(i_sITSsope_PID, i_sMatchcode, i_sArticleNo, i_sWeight, i_sName, i_sShortDesc, i_sLongDesc, i_sGroup,
+			return m_rT_Product.Insert(i_sAlroTra_PID, i_sMatchcode, i_sArticleNo, i_sWeight, i_sName, i_sShortDesc, i_sLongDesc, i_sGroup,
 				i_sPrice, i_iPriceGroup, i_sBarcode, i_bStockItem, i_bSerialNo, i_bGrossProfit, i_sGrossProfit, i_sGrossProfitMan,
 				i_saCustomFields);
 		}
@@ -937,31 +937,31 @@ namespace DortaNex
 
             // Unknown supplier names map to "", keeping the index aligned with the other
             // per-supplier arrays.
-            String[] l_sSupplierNo = new String[i_saSupplierName.Length];
+            String[] l_saSupplierNo = new String[i_saSupplierName.Length];
             for (Int32 i = 0; i < i_saSupplierName.Length; i++)
             {
-                String l_sSupplierNo2 = "";
+                String l_sSupplierNo = "";
 
                 SupplierI l_rSupplierRow = m_rT_Supplier.GetByCompanyName(i_saSupplierName[i]);
                 if (l_rSupplierRow != null)
-	                l_sSupplierNo2 = l_rSupplierRow.GetSupplierNo();
+	                l_sSupplierNo = l_rSupplierRow.GetSupplierNo();
 
-                l_sSupplierNo[i] = l_sSupplierNo2;
+                l_saSupplierNo[i] = l_sSupplierNo;
             }
 
 			//converting supplier name to key
 			for (Int32 i = 0; i < i_saSuppliersSelected.Count; i++)
 			{
-				String l_sSupplierNo2 = "";
+				String l_sSupplierNo = "";
 
 				SupplierI l_rSupplierRow = m_rT_Supplier.GetByCompanyName(i_saSuppliersSelected[i]);
 				if (l_rSupplierRow != null)
-					l_sSupplierNo2 = l_rSupplierRow.GetSupplierNo();
+					l_sSupplierNo = l_rSupplierRow.GetSupplierNo();
 
-				i_saSuppliersSelected[i] = l_sSupplierNo2;
+				i_saSuppliersSelected[i] = l_sSupplierNo;
 			}
 
-			Boolean l_bSuccess = l_rProductRow.InsertProductSupplyAll(i_dProductVAT, i_iAllSuppliersNo, i_saSuppliersSelected, SupplierGetAlroTraSupplierNo(), l_sSupplierNo, i_saProductName, i_saOrderNo, i_saOrderAmount, i_saPurchasePrice, i_saDeliveryTime);
+			Boolean l_bSuccess = l_rProductRow.InsertProductSupplyAll(i_dProductVAT, i_iAllSuppliersNo, i_saSuppliersSelected, SupplierGetAlroTraSupplierNo(), l_saSupplierNo, i_saProductName, i_saOrderNo, i_saOrderAmount, i_saPurchasePrice, i_saDeliveryTime);
 			// The AlroTra supply row is inserted after the others, then the rows are straightened.
 			// A failure in either insert makes the result false, but straightening still runs.
 			l_bSuccess &= l_rProductRow.InsertProductSupply(i_dProductVAT, SupplierGetAlroTraSupplierNo(), l_rProductRow.GetArticleName(), i_sAlroTraPID, "", "", "", true);

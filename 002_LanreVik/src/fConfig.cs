@@ -258,7 +258,7 @@ namespace LanreVik
 
 			// An unsupported version exits the program only when the user accepts the update
 			// prompt; otherwise loading continues.
-			if( ! xLx.LxIsVersíonSupported() && PromptUpdateDownload() )
+			if( ! xLx.LxIsVersionSupported() && PromptUpdateDownload() )
 			{
 				Application.Exit();
 				return;

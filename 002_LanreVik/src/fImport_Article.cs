@@ -114,7 +114,7 @@ namespace LanreVik
             }
 
             // An unsupported version offers an update download and then exits without importing.
-            bool k_bBoolean = xLx.LxIsVersíonSupported();
+            bool k_bBoolean = xLx.LxIsVersionSupported();
 
             if( k_bBoolean == false )
             {

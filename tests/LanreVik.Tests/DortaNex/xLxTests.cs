@@ -29,12 +29,12 @@ namespace LanreVik.Tests
         [Fact]
         public void Login_VersionCheck_AndErrorPaths()
         {
-            Assert.True(xLx.LxIsVersíonSupported());
+            Assert.True(xLx.LxIsVersionSupported());
             Assert.Equal("Musterfirma GmbH", xLx.LxGetCompanyName());
 
             // F2's database is of an older Lexware year
             xLx.SetLXG_FIRMA("F2");
-            Assert.False(xLx.LxIsVersíonSupported());
+            Assert.False(xLx.LxIsVersionSupported());
             string sVersionNew;
             Assert.Equal("1500", xLx.LxGetDBVersion(out sVersionNew));
 
