@@ -49,8 +49,8 @@ namespace DortaNex.Tables
                 return false;
             }
             // now
-            int iValueE = i_rNumberRange.GetCurrentNo();
-            if (iValue != (iValueE + 1))
+            int iCurrentNo = i_rNumberRange.GetCurrentNo();
+            if (iValue != (iCurrentNo + 1))
             {
                 return true;
             }

@@ -82,7 +82,7 @@ namespace DortaNex.Tables
             string i_sArticleGroupID            = null)
         {
             List<AbstractTableI> rL_ProductsI       = null;
-            List<KeyValuePair<string, string>>  rL_OK   = new List<KeyValuePair<string, string>>();
+            List<KeyValuePair<string, string>>  rL_Pairs = new List<KeyValuePair<string, string>>();
 
             if (i_sArticleGroupID == null)
             {
@@ -99,12 +99,12 @@ namespace DortaNex.Tables
                 // builds every row as ProductI.
                 foreach (ProductI rT_ProductI in rL_ProductsI)
                 {
-                    rL_OK.Add(new KeyValuePair<string, string>(
+                    rL_Pairs.Add(new KeyValuePair<string, string>(
                         rT_ProductI.GetArticleNo(), rT_ProductI.GetArticleName()));
                 }
             }
 
-            return rL_OK.ToArray();
+            return rL_Pairs.ToArray();
         }
 
         public ProductI GetByArticleNo(
@@ -124,10 +124,10 @@ namespace DortaNex.Tables
         /// configured catalogue supplier. Returns null when there is no supply record.
         /// </summary>
         public ProductI GetByAlroTra_PID(
-            string  i_sITSsope_PID)
+            string  i_sAlroTra_PID)
         {
             string              sSupplierNo         = xLx.SupplierGetAlroTraSupplierNo();
-            ProductSupply       rT_ProductSupply    = new ProductSupply(sSupplierNo, i_sITSsope_PID);
+            ProductSupply       rT_ProductSupply    = new ProductSupply(sSupplierNo, i_sAlroTra_PID);
             ProductSupplyI      rT_ProductSupplyI   = rT_ProductSupply.GetBySupplierNo(sSupplierNo);
 
             if (rT_ProductSupplyI != null)

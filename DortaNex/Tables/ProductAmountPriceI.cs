@@ -7,7 +7,7 @@ namespace DortaNex.Tables
     /// </summary>
     class ProductAmountPriceI : AbstractTableI
     {
-        public ProductAmountPriceI(ProductAmountPrice ProductAmountPrice, string[] i_saData) : base(ProductAmountPrice, i_saData)
+        public ProductAmountPriceI(ProductAmountPrice i_rProductAmountPrice, string[] i_saData) : base(i_rProductAmountPrice, i_saData)
         {
 
         }

@@ -18,7 +18,7 @@ namespace DortaNex.Tables
         /// number finds nothing.
         /// </summary>
         public bool Insert(
-            string                  i_sITSsope_PID,
+            string                  i_sAlroTra_PID,
             string                  i_sMatchcode,
             string                  i_sArticleNo,
             string                  i_sWeight,
@@ -59,15 +59,14 @@ namespace DortaNex.Tables
             long        lDuration;
 
 
-            // Elapsed time is measured in ticks and logged divided by 10000, which gives
-            // milliseconds.
+            // Elapsed time is measured in ticks and logged in milliseconds.
             lDuration = -DateTime.Now.Ticks;
 
-            ProductI     rT_ProductI    = GetByAlroTra_PID(i_sITSsope_PID);
+            ProductI     rT_ProductI    = GetByAlroTra_PID(i_sAlroTra_PID);
 
             lDuration += DateTime.Now.Ticks;
 
-            xLx.LogDebug("TIME Prod.Ins GB_ITS: " + lDuration / 10000);
+            xLx.LogDebug("TIME Prod.Ins GB_ITS: " + lDuration / TimeSpan.TicksPerMillisecond);
 
 
             if (rT_ProductI == null)
@@ -79,13 +78,13 @@ namespace DortaNex.Tables
                 rT_ProductI = GetByArticleNo(i_sArticleNo);
 
                 lDuration += DateTime.Now.Ticks;
-                xLx.LogDebug("TIME Prod.Ins GB_AN_1: " + lDuration / 10000);
+                xLx.LogDebug("TIME Prod.Ins GB_AN_1: " + lDuration / TimeSpan.TicksPerMillisecond);
             }
 
 
             //Custom fields
-            string[]    saCustomFields_1    = null;
-            string[]    saCustomFields_2    = null;
+            string[]    saCustomFields      = null;
+            string[]    saCustomValues      = null;
 
             // Custom fields are used only when exactly six values are passed. A null entry is left
             // out, so its column is not written. Each value that is kept goes to szUserdefined1 to
@@ -108,8 +107,8 @@ namespace DortaNex.Tables
                     }
                 }
 
-                saCustomFields_1 = rLFields.ToArray();
-                saCustomFields_2 = rLValues.ToArray();
+                saCustomFields   = rLFields.ToArray();
+                saCustomValues   = rLValues.ToArray();
             }
 
 
@@ -223,10 +222,10 @@ namespace DortaNex.Tables
                     saValues   = saValues.Concat(saValues_1).ToArray();
                 }
 
-                if (saCustomFields_1 != null && saCustomFields_2 != null)
+                if (saCustomFields != null && saCustomValues != null)
                 {
-                    saFields   = saFields.Concat(saCustomFields_1).ToArray();
-                    saValues   = saValues.Concat(saCustomFields_2).ToArray();
+                    saFields   = saFields.Concat(saCustomFields).ToArray();
+                    saValues   = saValues.Concat(saCustomValues).ToArray();
                 }
 
                 // Large DB
@@ -256,7 +255,7 @@ namespace DortaNex.Tables
                 Refresh(false);
 
                 lDuration += DateTime.Now.Ticks;
-                xLx.LogDebug("TIME Prod.Ins RI: " + lDuration / 10000);
+                xLx.LogDebug("TIME Prod.Ins RI: " + lDuration / TimeSpan.TicksPerMillisecond);
 
 
                 lDuration = -DateTime.Now.Ticks;
@@ -268,7 +267,7 @@ namespace DortaNex.Tables
                 }
 
                 lDuration += DateTime.Now.Ticks;
-                xLx.LogDebug("TIME Prod.Ins SIDN: " + lDuration / 10000);
+                xLx.LogDebug("TIME Prod.Ins SIDN: " + lDuration / TimeSpan.TicksPerMillisecond);
             }
             else
             {
@@ -297,10 +296,10 @@ namespace DortaNex.Tables
                 };
 
 
-                if (saCustomFields_1 != null && saCustomFields_2 != null)
+                if (saCustomFields != null && saCustomValues != null)
                 {
-                    saFields   = saFields.Concat(saCustomFields_1).ToArray();
-                    saValues   = saValues.Concat(saCustomFields_2).ToArray();
+                    saFields   = saFields.Concat(saCustomFields).ToArray();
+                    saValues   = saValues.Concat(saCustomValues).ToArray();
                 }
 
                 lDuration = -DateTime.Now.Ticks;
@@ -311,7 +310,7 @@ namespace DortaNex.Tables
                 Refresh(false);
 
                 lDuration += DateTime.Now.Ticks;
-                xLx.LogDebug("TIME Prod.Ins RU: " + lDuration / 10000);
+                xLx.LogDebug("TIME Prod.Ins RU: " + lDuration / TimeSpan.TicksPerMillisecond);
             }
 
 
@@ -328,7 +327,7 @@ namespace DortaNex.Tables
             }
 
             lDuration += DateTime.Now.Ticks;
-            xLx.LogDebug("TIME Prod.Ins GB_AN_2: " + lDuration / 10000);
+            xLx.LogDebug("TIME Prod.Ins GB_AN_2: " + lDuration / TimeSpan.TicksPerMillisecond);
 
 
             lDuration = -DateTime.Now.Ticks;
@@ -336,7 +335,7 @@ namespace DortaNex.Tables
             rT_ProductI.GetProductAmount().Insert(i_sPrice, i_iPriceGroup);
 
             lDuration += DateTime.Now.Ticks;
-            xLx.LogDebug("TIME Prod.Ins Pa.Ins: " + lDuration / 10000);
+            xLx.LogDebug("TIME Prod.Ins Pa.Ins: " + lDuration / TimeSpan.TicksPerMillisecond);
 
 
             lDuration = -DateTime.Now.Ticks;
@@ -344,7 +343,7 @@ namespace DortaNex.Tables
             rT_ProductI.GetProductBarcode().Insert(i_sBarcode, true);
 
             lDuration += DateTime.Now.Ticks;
-            xLx.LogDebug("TIME Prod.Ins Bc.Ins: " + lDuration / 10000);
+            xLx.LogDebug("TIME Prod.Ins Bc.Ins: " + lDuration / TimeSpan.TicksPerMillisecond);
 
 
             if (i_bStockItem == true)
@@ -354,7 +353,7 @@ namespace DortaNex.Tables
                 rT_ProductI.GetStockJournal().InsertStock();
 
                 lDuration += DateTime.Now.Ticks;
-                xLx.LogDebug("TIME Prod.Ins Sj.InsSt: " + lDuration / 10000);
+                xLx.LogDebug("TIME Prod.Ins Sj.InsSt: " + lDuration / TimeSpan.TicksPerMillisecond);
             }
 
 
@@ -365,7 +364,7 @@ namespace DortaNex.Tables
                 rT_ProductI.GetStockJournal().InsertSerialNo();
 
                 lDuration += DateTime.Now.Ticks;
-                xLx.LogDebug("TIME Prod.Ins Sj.InsSn: " + lDuration / 10000);
+                xLx.LogDebug("TIME Prod.Ins Sj.InsSn: " + lDuration / TimeSpan.TicksPerMillisecond);
             }
 
             return true;
