@@ -46,7 +46,7 @@ namespace BelsaRix
         /// The order matters: ImportToLexware uses index 0 for the deeplink, index 1 for HTML and
         /// index 2 for PDF.
         /// </summary>
-        public static string[] m_saDOCMENTS = new string[] { "AlroTra Deeplink", "AlroTra HTML-Datenblatt", "AlroTra PDF-Datenblatt" };
+        public static string[] m_saDOCUMENTS = new string[] { "AlroTra Deeplink", "AlroTra HTML-Datenblatt", "AlroTra PDF-Datenblatt" };
         /// <summary>
         /// Public and mutable. It changes the realtime query parameter of every Product URL built
         /// afterwards.

@@ -437,7 +437,7 @@ namespace LanreVik
             List<string> lsPartners = CompanyList.GetInstance().GetAllPartnerNames();
             FillListView(lvSuppliersI, lvSuppliersL, saSuppliersI, lsSuppliersL, lsPartners);
 
-            string[] saDocumentsI = ITS_API_2_0.m_saDOCMENTS;
+            string[] saDocumentsI = ITS_API_2_0.m_saDOCUMENTS;
             List<string> saDocumentsL = xLx.DocumentsGetAll(sArticleNoLX);
             FillTextBoxMultiLine(tbDocumentsI, tbDocumentsL, saDocumentsI, saDocumentsL, false);
 

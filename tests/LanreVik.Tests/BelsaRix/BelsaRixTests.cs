@@ -153,7 +153,7 @@ namespace LanreVik.Tests
             // The selected supplier's row, then AlroTra's with the product id as its order number.
             Assert.Equal( new[] { "Bürotech Handel GmbH" }, xLx.ProductSuppliersGetAll( "A-1001" ) );
             Assert.Equal( new[] { "BT-20017", "1001" }, new DortaNex.Tables.ProductSupply( "A-1001", false ).GetAllOrderNo() );
-            Assert.Equal( ITS_API_2_0.m_saDOCMENTS, xLx.DocumentsGetAll( "A-1001" ) );
+            Assert.Equal( ITS_API_2_0.m_saDOCUMENTS, xLx.DocumentsGetAll( "A-1001" ) );
             Assert.True( File.Exists( saArticle[ 13 ] ) );
         }
     }
