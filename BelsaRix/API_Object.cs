@@ -44,11 +44,11 @@ namespace BelsaRix
             return m_rXMLObject;
         }
 
-        public void SetSourceXML(string i_sSourceXML)
+        public void SetSourceXML(string i_sPath)
         {
-            // The parameter is a file path, not XML. The file's text replaces the download,
-            // because GetSourceXML only fetches when this field is null.
-            m_sSourceXML = System.IO.File.ReadAllText(i_sSourceXML);
+            // The file's text replaces the download, because GetSourceXML only fetches when this
+            // field is null.
+            m_sSourceXML = System.IO.File.ReadAllText(i_sPath);
         }
 
         protected string GetSourceXML()

@@ -35,10 +35,10 @@ namespace BelsaRix
             // A failed fetch leaves the array null, so the next call retries through GetXMLObject.
             if (m_aCompanies == null)
             {
-                companies xompanies = (companies)GetXMLObject();
-                if (xompanies != null)
+                companies xoCompanies = (companies)GetXMLObject();
+                if (xoCompanies != null)
                 {
-                    m_aCompanies = xompanies.company;
+                    m_aCompanies = xoCompanies.company;
                 }
             }
             return m_aCompanies;

@@ -13,7 +13,7 @@ namespace BelsaRix
         private product[] m_aProducts;
 
 
-        private const string m_sSUPPLER_ADD = "[+]";
+        private const string m_sSUPPLIER_ADD = "[+]";
 
         public Product(string i_sProductID)
         {
@@ -67,9 +67,9 @@ namespace BelsaRix
         public string[] GetSupplierNamesShort()
         {
             List<string> lsSuppliers = new List<string>();
-            foreach (supplierItem oSuppler in GetPartnerSuppliers())
+            foreach (supplierItem oSupplier in GetPartnerSuppliers())
             {
-                supplier oSupplierBase = oSuppler.supplier;
+                supplier oSupplierBase = oSupplier.supplier;
                 if (oSupplierBase != null)
                 {
                     lsSuppliers.Add(oSupplierBase.name);
@@ -89,7 +89,7 @@ namespace BelsaRix
         {
             // Zero means "no price yet". A supplier whose priceCalc is 0 is therefore overwritten
             // by any later one and can never remain the minimum.
-            decimal dMinPrice = (decimal).0;
+            decimal dMinPrice = 0m;
             supplierPriceInfo oMinSupplierPrice = null;
 
             List<string> lsNames = new List<string>();
@@ -97,9 +97,9 @@ namespace BelsaRix
             List<supplierItem> clcSupplier = GetPartnerSuppliers();
             for (int iLoop = 0; iLoop < clcSupplier.Count; iLoop++)
             {
-                supplierItem oSuppler = clcSupplier[iLoop];
+                supplierItem oSupplier = clcSupplier[iLoop];
 
-                supplier oSupplierBase = oSuppler.supplier;
+                supplier oSupplierBase = oSupplier.supplier;
                 if (oSupplierBase != null)
                 {
                     string sName = oSupplierBase.name;
@@ -113,7 +113,7 @@ namespace BelsaRix
                     }
                     lsNames.Add(sName);
 
-                    supplierPriceInfo[] caPriceInfos = oSuppler.supplierPriceInfo;
+                    supplierPriceInfo[] caPriceInfos = oSupplier.supplierPriceInfo;
                     supplierPriceInfo oPriceSmallest = null;
                     if (caPriceInfos != null)
                     {
@@ -124,7 +124,7 @@ namespace BelsaRix
                             // zero tier never wins over a positive one. Example: for tiers 0, 12, 10
                             // or 12, 10, 0 the result is the tier with 10.
                             if (oPriceSmallest == null ||
-                                oPriceSmallest.price == (decimal).0 || (dSm != (decimal).0 && dSm < oPriceSmallest.price))
+                                oPriceSmallest.price == 0 || (dSm != 0 && dSm < oPriceSmallest.price))
                             {
                                 oPriceSmallest = oPriceInfo;
                             }
@@ -136,7 +136,7 @@ namespace BelsaRix
                     {
                         decimal dPriceCur = oPriceSmallest.priceCalc;
 
-                        if (dMinPrice == (decimal).0 || dPriceCur < dMinPrice)
+                        if (dMinPrice == 0 || dPriceCur < dMinPrice)
                         {
                             dMinPrice = dPriceCur;
                             oMinSupplierPrice = oPriceSmallest;
@@ -147,7 +147,7 @@ namespace BelsaRix
 
             // The VAT figure comes from the cheapest supplier tier. If no supplier tier was found,
             // it falls back to the product-level price info.
-            decimal dMinPriceVAT = System.Convert.ToDecimal(0.0d);
+            decimal dMinPriceVAT = 0m;
             if (oMinSupplierPrice != null)
             {
                 dMinPriceVAT = oMinSupplierPrice.priceCalcVat;
@@ -175,16 +175,16 @@ namespace BelsaRix
         /// </summary>
         public List<supplierItem> GetPartnerSuppliers()
         {
-            List<supplierItem> supliersSmall = new List<supplierItem>();
+            List<supplierItem> lsPartnerSuppliers = new List<supplierItem>();
             supplierItem[] caSuppliers = GetXMLProduct()?.supplierItems;
             if (caSuppliers != null)
             {
                 for (int iLoop = 0; iLoop < caSuppliers.Length; iLoop++)
                 {
-                    supplierItem oSuppler = caSuppliers[iLoop];
+                    supplierItem oSupplier = caSuppliers[iLoop];
                     // Suppliers with condition 9 are always excluded. Conditions 2 to 6 are kept
                     // only when used articles are enabled.
-                    int iCond = oSuppler.conditionId;
+                    int iCond = oSupplier.conditionId;
                     // 9: CHINESE
                     if (iCond != 9)
                     {
@@ -192,20 +192,20 @@ namespace BelsaRix
                         if (ITS_API_2_0.GetUsedArticles() || iCond < 2 || iCond > 6)
                         {
                             bool bSetPrice = false;
-                            supplierPriceInfo[] caPriceInfos = oSuppler.supplierPriceInfo;
+                            supplierPriceInfo[] caPriceInfos = oSupplier.supplierPriceInfo;
                             if (caPriceInfos != null)
                             {
                                 foreach (supplierPriceInfo oPriceInfo in caPriceInfos)
                                 {
                                     // The loop stops at the first positive price, so one positive
                                     // tier is enough to qualify.
-                                    bSetPrice = oPriceInfo.price > (decimal).0;
+                                    bSetPrice = oPriceInfo.price > 0;
                                     if (bSetPrice) break;
                                 }
                             }
                             if (bSetPrice)
                             {
-                                supplier oSupplierBase = oSuppler.supplier;
+                                supplier oSupplierBase = oSupplier.supplier;
                                 if (oSupplierBase != null)
                                 {
                                     string sAccountNum = oSupplierBase.customerAccountNumber;
@@ -213,7 +213,7 @@ namespace BelsaRix
                                     // only real partner suppliers remain.
                                     if (sAccountNum != null && sAccountNum != "")
                                     {
-                                        supliersSmall.Add(oSuppler);
+                                        lsPartnerSuppliers.Add(oSupplier);
                                     }
                                 }
                             }
@@ -222,19 +222,19 @@ namespace BelsaRix
                 }
             }
 
-            return supliersSmall;
+            return lsPartnerSuppliers;
         }
 
         /// <summary>
         /// Importiert das Product als Lexware-Artikel.
         /// </summary>
         public bool ImportToLexware(string i_sArticleGroup, string i_sArticleNo = null, string i_sMatchcode = null,
-            decimal i_dPrice = (decimal).0, int i_iPriceGroup = 1, List<string> i_saSuppliersSelected = null, bool i_bStockItem = false,
+            decimal i_dPrice = 0m, int i_iPriceGroup = 1, List<string> i_saSuppliersSelected = null, bool i_bStockItem = false,
             bool i_bSerialNo = false, bool i_bGrossProfit = false, string i_sGrossProfit = "", string i_sGrossProfitMan = "",
             List<string> i_saCustomFields = null, string i_sImageUrl = null)
         {
-            // Ticks are negated and then added back to measure elapsed time. Dividing by 10000
-            // gives milliseconds, for example 25,000,000 ticks become 2500 ms.
+            // Ticks are negated and then added back to measure elapsed time, which is logged in
+            // milliseconds.
             long l = -System.DateTime.Now.Ticks;
             product oProduct = GetXMLProduct();
             if (oProduct == null)
@@ -242,25 +242,25 @@ namespace BelsaRix
                 return false;
             }
 
-            decimal dMinPrice =  (decimal)0.0d;
-            decimal dMinPriceVAT =  (decimal)0.0d;;
+            decimal dMinPrice =  0m;
+            decimal dMinPriceVAT =  0m;
 
-            List<string[]> lsSuppliers = new List<string[]>(); // "Name, Artikelbezeichnung, freie, Artikel-Nr., from, price, broker"
+            List<string[]> lsSuppliers = new List<string[]>(); // "Name, Artikelbezeichnung, freie, Artikel-Nr., from, price, delivery time"
             List<supplierItem> clcSupplier = GetPartnerSuppliers();
             for (int iLoop = 0; iLoop < clcSupplier.Count; iLoop++)
             {
-                supplierItem oSuppler = clcSupplier[iLoop];
+                supplierItem oSupplier = clcSupplier[iLoop];
 
-                supplier oSupplierBase = oSuppler.supplier;
+                supplier oSupplierBase = oSupplier.supplier;
                 if (oSupplierBase != null)
                 {
                     string sName = oSupplierBase.name;
                     long lID = oSupplierBase.id;
-                    string sProductName = oSuppler.productName;
-                    string sSupplierSKU = oSuppler.supplierSKU;
+                    string sProductName = oSupplier.productName;
+                    string sSupplierSKU = oSupplier.supplierSKU;
 
 
-                    supplierPriceInfo[] caPriceInfos = oSuppler.supplierPriceInfo;
+                    supplierPriceInfo[] caPriceInfos = oSupplier.supplierPriceInfo;
                     supplierPriceInfo oPriceSmallest = null;
                     if (caPriceInfos != null)
                     {
@@ -268,7 +268,7 @@ namespace BelsaRix
                         {
                             decimal dSm = oPriceInfo.price;
                             if (oPriceSmallest == null ||
-                                oPriceSmallest.price == (decimal)0 || (dSm != (decimal)0 && dSm < oPriceSmallest.price))
+                                oPriceSmallest.price == 0 || (dSm != 0 && dSm < oPriceSmallest.price))
                             {
                                 oPriceSmallest = oPriceInfo;
                             }
@@ -288,7 +288,7 @@ namespace BelsaRix
 						sPrice = "" + oPriceSmallest.price;
 
                         decimal dPriceCur = oPriceSmallest.priceCalc;
-                        if (dMinPrice == (decimal)0 || dPriceCur < dMinPrice)
+                        if (dMinPrice == 0 || dPriceCur < dMinPrice)
                         {
                             dMinPrice = dPriceCur;
                             dMinPriceVAT = oPriceSmallest.priceCalcVat;
@@ -313,21 +313,21 @@ namespace BelsaRix
             // the VAT figure from the cheapest tier survives and is passed to ProductSupplyInsert.
             dMinPrice = i_dPrice;
 
-            string[] ItemSupplierList = new string[lsSuppliers.Count];
-            string[] ItemArtikelbezeichnung = new string[lsSuppliers.Count];
-            string[] ItemArtikelnummer = new string[lsSuppliers.Count];
-            string[] ItemFrom = new string[lsSuppliers.Count];
-            string[] ItemPrice = new string[lsSuppliers.Count];
-            string[] ItemBroker = new string[lsSuppliers.Count];
+            string[] saSupplierNames = new string[lsSuppliers.Count];
+            string[] saProductNames = new string[lsSuppliers.Count];
+            string[] saOrderNos = new string[lsSuppliers.Count];
+            string[] saOrderAmounts = new string[lsSuppliers.Count];
+            string[] saPurchasePrices = new string[lsSuppliers.Count];
+            string[] saDeliveryTimes = new string[lsSuppliers.Count];
             for (int iLoop = 0; iLoop < lsSuppliers.Count; iLoop++)
             {
-                string[] rsCIX = lsSuppliers[iLoop];
-                ItemSupplierList[iLoop] = rsCIX[0];
-                ItemArtikelbezeichnung[iLoop] = rsCIX[1];
-                ItemArtikelnummer[iLoop] = rsCIX[3];
-                ItemFrom[iLoop] = rsCIX[4];
-                ItemPrice[iLoop] = rsCIX[5];
-                ItemBroker[iLoop] = rsCIX[6];
+                string[] saSupplier = lsSuppliers[iLoop];
+                saSupplierNames[iLoop] = saSupplier[0];
+                saProductNames[iLoop] = saSupplier[1];
+                saOrderNos[iLoop] = saSupplier[3];
+                saOrderAmounts[iLoop] = saSupplier[4];
+                saPurchasePrices[iLoop] = saSupplier[5];
+                saDeliveryTimes[iLoop] = saSupplier[6];
             }
 
             string sProductID = oProduct.puid.ToString();
@@ -336,62 +336,61 @@ namespace BelsaRix
             string sArticleNo = (i_sArticleNo != null) ? i_sArticleNo : sProductID;
             string sMatchcode = (i_sMatchcode != null) ? i_sMatchcode : sProductID;
             double dWeight = oProduct.estimateGrossWeight;
-            string sWeight = (dWeight > (double)0) ? "" + dWeight : "0";
-            string sBazNummer = GetProductName();
-            string sBazTyp = oProduct.productModel;
-            string sBazKurz = oProduct.shortDescription;
+            string sWeight = (dWeight > 0) ? "" + dWeight : "0";
+            string sArticleName = GetProductName();
+            string sModel = oProduct.productModel;
+            string sShortDescription = oProduct.shortDescription;
             // An empty short description falls back to the product subtype, and then to an empty
             // string, so the import never receives null.
-            if (sBazKurz == null || sBazKurz == "")
+            if (sShortDescription == null || sShortDescription == "")
             {
-                sBazKurz = oProduct.productSubType;
+                sShortDescription = oProduct.productSubType;
             }
-            if (sBazKurz == null)
+            if (sShortDescription == null)
             {
-                sBazKurz = "";
+                sShortDescription = "";
             }
-            string sArtikelgruppenbezeichnung = i_sArticleGroup;
             string sEAN = (oProduct.ean != null) ? oProduct.ean : "";
             l += System.DateTime.Now.Ticks;
-            DortaNex.xLx.LogDebug("TIME >>>Imp2Lex_1: " + l/10000);
+            DortaNex.xLx.LogDebug("TIME >>>Imp2Lex_1: " + l / TimeSpan.TicksPerMillisecond);
 
             l = -System.DateTime.Now.Ticks;
-            bool rbRC = DortaNex.xLx.ProductInsert( sProductID, sMatchcode, sArticleNo, sWeight, 
-                sBazNummer, sBazTyp, sBazKurz, sArtikelgruppenbezeichnung, "" + dMinPrice, i_iPriceGroup, 
+            bool bRet = DortaNex.xLx.ProductInsert( sProductID, sMatchcode, sArticleNo, sWeight, 
+                sArticleName, sModel, sShortDescription, i_sArticleGroup, "" + dMinPrice, i_iPriceGroup, 
                 sEAN, i_bStockItem, i_bSerialNo, i_bGrossProfit, i_sGrossProfit, i_sGrossProfitMan, i_saCustomFields
                 );
             l += System.DateTime.Now.Ticks;
-            DortaNex.xLx.LogDebug("TIME >>>ProdIns: " + l/10000);
+            DortaNex.xLx.LogDebug("TIME >>>ProdIns: " + l / TimeSpan.TicksPerMillisecond);
 
             l = -System.DateTime.Now.Ticks;
-            DortaNex.xLx.SupplierInsert(null, "AlroTra", "AlroTra GmbH",
+            DortaNex.xLx.SupplierInsert(null, xLx.m_sALROTRA, xLx.m_sALROTRA_GMBH,
                 "Ludwig-Erhard-Allee", "20", "Karlsruhe", "76131");
             l += System.DateTime.Now.Ticks;
-            DortaNex.xLx.LogDebug("TIME >>>SuppIns: " + l/10000);
+            DortaNex.xLx.LogDebug("TIME >>>SuppIns: " + l / TimeSpan.TicksPerMillisecond);
 
             l = -System.DateTime.Now.Ticks;
             DortaNex.xLx.ProductSupplyInsert(sProductID, sArticleNo, (double)dMinPriceVAT, GetAllSuppliersNo(), i_saSuppliersSelected,
-                ItemSupplierList, ItemArtikelbezeichnung, ItemArtikelnummer, ItemFrom, ItemPrice, ItemBroker);
+                saSupplierNames, saProductNames, saOrderNos, saOrderAmounts, saPurchasePrices, saDeliveryTimes);
             l += System.DateTime.Now.Ticks;
-            DortaNex.xLx.LogDebug("TIME >>>ProdSupIns: " + l/10000);
+            DortaNex.xLx.LogDebug("TIME >>>ProdSupIns: " + l / TimeSpan.TicksPerMillisecond);
 
             string sDeeplink = oProduct.deeplink;
             string sStandardHtmlDatasheet = oProduct.standardHtmlDatasheet;
             string sStandardPdfDatasheet = oProduct.standardPdfDatasheet;
 
-            string[] sDeeplinkTuple = new string[] { ITS_API_2_0.m_saDOCMENTS[0], sDeeplink };
-            string[] sStdHTMLTuple = new string[] { ITS_API_2_0.m_saDOCMENTS[1], sStandardHtmlDatasheet };
-            string[] sPdfTuple = new string[] { ITS_API_2_0.m_saDOCMENTS[2], sStandardPdfDatasheet };
+            string[] saDeeplink = new string[] { ITS_API_2_0.m_saDOCUMENTS[0], sDeeplink };
+            string[] saHtmlDatasheet = new string[] { ITS_API_2_0.m_saDOCUMENTS[1], sStandardHtmlDatasheet };
+            string[] saPdfDatasheet = new string[] { ITS_API_2_0.m_saDOCUMENTS[2], sStandardPdfDatasheet };
             l = -System.DateTime.Now.Ticks;
-            DortaNex.xLx.ProductDocumentInsert(sArticleNo, sDeeplinkTuple, sStdHTMLTuple, sPdfTuple, true);
+            DortaNex.xLx.ProductDocumentInsert(sArticleNo, saDeeplink, saHtmlDatasheet, saPdfDatasheet, true);
             l += System.DateTime.Now.Ticks;
-            DortaNex.xLx.LogDebug("TIME >>>ProdDocIns: " + l/10000);
+            DortaNex.xLx.LogDebug("TIME >>>ProdDocIns: " + l / TimeSpan.TicksPerMillisecond);
 
             DortaNex.xLx.PictureInsert(sArticleNo, sProductID, i_sImageUrl, ITS_API_2_0.GetPathAPPDATA_TEMP());
 
             // Only the product insert's result is returned. The outcomes of the supplier, supply,
             // document and picture inserts are not reflected.
-            return rbRC;
+            return bRet;
 
         }
         /// <summary>
@@ -416,13 +415,13 @@ namespace BelsaRix
             System.Reflection.PropertyInfo[] rapiLast = typeof(product).GetProperties();
 
             bool bFound = false;
-            foreach (string isFragment in clcTags)
+            foreach (string sTag in clcTags)
             {
                 bFound = false;
                 for (int iLoop = 0; iLoop < rapiLast.Length; iLoop++)
                 {
                     PropertyInfo pi = rapiLast[iLoop];
-                    if (pi.Name == isFragment)
+                    if (pi.Name == sTag)
                     {
                         // A null value along the path, or a product that did not load, yields "".
                         o = o == null ? null : pi.GetValue(o, null);

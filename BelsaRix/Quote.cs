@@ -59,7 +59,7 @@ namespace BelsaRix
                         }
                         sDescription = GetText(oItem.PRODUCT_ID.DESCRIPTION_SHORT);
                     }
-                    decimal dPrice = (oItem.PRODUCT_PRICE_FIX != null) ? oItem.PRODUCT_PRICE_FIX.PRICE_AMOUNT : (decimal)0;
+                    decimal dPrice = (oItem.PRODUCT_PRICE_FIX != null) ? oItem.PRODUCT_PRICE_FIX.PRICE_AMOUNT : 0m;
                     lsPositions.Add(new string[] { sProductID, "" + dPrice, "" + oItem.QUANTITY, sDescription });
                 }
             }
@@ -88,13 +88,13 @@ namespace BelsaRix
             {
                 return xoRFQ.RFQ_SUMMARY.TOTAL_AMOUNT;
             }
-            return (decimal)0;
+            return 0m;
         }
 
         /// <summary>The VAT is the sum of the summary's tax amounts.</summary>
         private decimal GetVAT()
         {
-            decimal dVAT = (decimal)0;
+            decimal dVAT = 0m;
             RFQ xoRFQ = (RFQ)GetXMLObject();
             if (xoRFQ != null && xoRFQ.RFQ_SUMMARY != null && xoRFQ.RFQ_SUMMARY.TOTAL_TAX != null)
             {
