@@ -55,7 +55,7 @@ namespace LanreVik
             this.lArticleGroup = new System.Windows.Forms.Label();
             this.lPrice = new System.Windows.Forms.Label();
             this.lSuppliers = new System.Windows.Forms.Label();
-            this.lDucuments = new System.Windows.Forms.Label();
+            this.lDocuments = new System.Windows.Forms.Label();
             this.lvSuppliersL = new System.Windows.Forms.ListView();
             this.panel1 = new System.Windows.Forms.Panel();
             this.tbGrossProfitManual = new System.Windows.Forms.TextBox();
@@ -151,7 +151,7 @@ namespace LanreVik
             this.tlpArticleFields.Controls.Add(this.lArticleGroup, 0, 14);
             this.tlpArticleFields.Controls.Add(this.lPrice, 0, 16);
             this.tlpArticleFields.Controls.Add(this.lSuppliers, 0, 18);
-            this.tlpArticleFields.Controls.Add(this.lDucuments, 0, 20);
+            this.tlpArticleFields.Controls.Add(this.lDocuments, 0, 20);
             this.tlpArticleFields.Controls.Add(this.lvSuppliersL, 1, 19);
             this.tlpArticleFields.Controls.Add(this.panel1, 0, 24);
             this.tlpArticleFields.Controls.Add(this.pArticleGroupL, 1, 15);
@@ -246,7 +246,7 @@ namespace LanreVik
             this.pbPicL.TabIndex = 0;
             this.pbPicL.TabStop = false;
             this.pbPicL.WaitOnLoad = true;
-            this.pbPicL.Click += new System.EventHandler(this.pbPic__Click);
+            this.pbPicL.Click += new System.EventHandler(this.pbPic_Click);
             // 
             // tbArticleShortDescI
             // 
@@ -531,14 +531,14 @@ namespace LanreVik
             this.lSuppliers.TabIndex = 24;
             this.lSuppliers.Text = "Lieferanten";
             // 
-            // lDucuments
+            // lDocuments
             // 
-            this.lDucuments.AutoSize = true;
-            this.lDucuments.Location = new System.Drawing.Point(3, 432);
-            this.lDucuments.Name = "lDucuments";
-            this.lDucuments.Size = new System.Drawing.Size(62, 13);
-            this.lDucuments.TabIndex = 27;
-            this.lDucuments.Text = "Dokumente";
+            this.lDocuments.AutoSize = true;
+            this.lDocuments.Location = new System.Drawing.Point(3, 432);
+            this.lDocuments.Name = "lDocuments";
+            this.lDocuments.Size = new System.Drawing.Size(62, 13);
+            this.lDocuments.TabIndex = 27;
+            this.lDocuments.Text = "Dokumente";
             // 
             // lvSuppliersL
             // 
@@ -716,7 +716,7 @@ namespace LanreVik
             this.pbPicI.TabIndex = 0;
             this.pbPicI.TabStop = false;
             this.pbPicI.WaitOnLoad = true;
-            this.pbPicI.Click += new System.EventHandler(this.pbPic__Click);
+            this.pbPicI.Click += new System.EventHandler(this.pbPic_Click);
             // 
             // pMainUpper
             // 
@@ -904,7 +904,7 @@ namespace LanreVik
         private System.Windows.Forms.Label lArticleGroup;
         private System.Windows.Forms.Label lPrice;
         private System.Windows.Forms.Label lSuppliers;
-        private System.Windows.Forms.Label lDucuments;
+        private System.Windows.Forms.Label lDocuments;
         private System.Windows.Forms.ListView lvSuppliersL;
         private System.Windows.Forms.TableLayoutPanel tlpHeader;
         private System.Windows.Forms.Label lLexware;

@@ -52,7 +52,7 @@ namespace LanreVik
         #region init
 
 
-        public fImport_ArticleDetailNew(Config i_rConfig, KeyValuePair<string, string> i_kvArticle, Product i_rXMLProduct)
+        public fImport_ArticleDetailNew(Config i_rConfig, KeyValuePair<string, string> i_kvArticle, Product i_rProduct)
         {
             InitializeComponent();
             this.ClientSize = this.Size;
@@ -61,7 +61,7 @@ namespace LanreVik
 
             m_rConfig = i_rConfig;
             m_kvArticle = i_kvArticle;
-            m_rProduct = i_rXMLProduct;
+            m_rProduct = i_rProduct;
 
             // Each field row with two text boxes gives the column 0 box the column 1 box's length
             // limit. TextBox_TextChanged then cuts both to that limit.
@@ -261,14 +261,14 @@ namespace LanreVik
         /// </summary>
         private void FillTextBoxMultiLine(TextBox i_tbAlroTra, TextBox i_tbLexware, string[] i_saDataI, List<string> i_saDataL, bool i_bCompare = true)
         {
-            bool bRelaxTest = true;
+            bool bEqual = true;
             for (int i = 0; i < i_saDataL.Count; i++)
             {
                 string s = i_saDataL[i];
                 if (!i_saDataI.Contains(s))
                 {
                     s = m_sDELETE + " " + s;
-                    bRelaxTest = false;
+                    bEqual = false;
                 }
                 i_saDataL[i] = s;
             }
@@ -281,7 +281,7 @@ namespace LanreVik
                 {
                     s = m_sADD + " " + s;
                     i_saDataL.Add(s);
-                    bRelaxTest = false;
+                    bEqual = false;
                 }
             }
 
@@ -291,7 +291,7 @@ namespace LanreVik
             i_tbAlroTra.ReadOnly = true;
             i_tbLexware.ReadOnly = true;
 
-            m_bUpdateNeeded |= !bRelaxTest;
+            m_bUpdateNeeded |= !bEqual;
         }
 
         /// <summary>
@@ -305,7 +305,7 @@ namespace LanreVik
             i_lvAlroTra.Items.Clear();
             i_lvLexware.Items.Clear();
 
-            bool bRelaxTest = true;
+            bool bEqual = true;
             List<string> saRemoveL = new List<string>();
             List<string> saAddL = new List<string>();
             for (int i = 0; i < i_saDataL.Count; i++)
@@ -314,7 +314,7 @@ namespace LanreVik
                 if (!i_saDataI.Contains(s))
                 {
                     saRemoveL.Add(s);
-                    bRelaxTest = false;
+                    bEqual = false;
                 }
                 i_saDataL[i] = s;
             }
@@ -328,7 +328,7 @@ namespace LanreVik
                     // The added supplier joins i_saDataL, so the Lexware list shows existing
                     // entries first and then the additions.
                     i_saDataL.Add(s);
-                    bRelaxTest = false;
+                    bEqual = false;
                 }
             }
 
@@ -371,7 +371,7 @@ namespace LanreVik
                 i_lvLexware.Items.Add(rItem);
             }
 
-            m_bUpdateNeeded |= !bRelaxTest;
+            m_bUpdateNeeded |= !bEqual;
         }
 
         /// <summary>
@@ -386,8 +386,7 @@ namespace LanreVik
             {
                 if (!m_bArticlesLoaded)
                 {
-                    KeyValuePair<string, string>[] aItems = null;
-                    FillComboBox(cbArticle, aItems, m_kvArticle.Key, "<neu anlegen>", true);
+                    FillComboBox(cbArticle, null, m_kvArticle.Key, "<neu anlegen>", true);
                     m_bArticlesLoaded = true;
                 }
             }
@@ -619,16 +618,16 @@ namespace LanreVik
             #region Combo box article group
 
             {
-                KeyValuePair<string, string>[] saItems = xLx.GetArticleGroups();
+                KeyValuePair<string, string>[] aArticleGroups = xLx.GetArticleGroups();
 
-                FillComboBox(cbArticleGroupI, saItems, xLx.GetFK_Warengruppe());
+                FillComboBox(cbArticleGroupI, aArticleGroups, xLx.GetFK_Warengruppe());
                 
                 cbArticleGroupI.Enabled = false;
 
                 // An existing article keeps its own group. A new one takes the default group, the
                 // same value shown on the catalogue side.
                 string sKeySelected = saArticleLX != null ? saArticleLX[5] : xLx.GetFK_Warengruppe();
-                FillComboBox(cbArticleGroupL, saItems, sKeySelected);
+                FillComboBox(cbArticleGroupL, aArticleGroups, sKeySelected);
             }
 
             #endregion
@@ -684,27 +683,27 @@ namespace LanreVik
             // text boxes, and row n-1 holds the label in column 0 and an optional check box in
             // column 1. The column 0 box becomes read-only. Any old check box is removed, so
             // reselecting an article starts clean.
-            bool bAddOverwriteCheckBox = true;
+            bool bAllEqual = true;
             foreach (Control c in tlpArticleFields.Controls)
             {
-                TextBox rTextBoxL = null;
+                TextBox rTextBoxI = null;
                 if (c is TextBox)
                 {
-                    rTextBoxL = (TextBox)c;
+                    rTextBoxI = (TextBox)c;
                 }
-                if (rTextBoxL != null && tlpArticleFields.GetColumn(rTextBoxL) == 0)
+                if (rTextBoxI != null && tlpArticleFields.GetColumn(rTextBoxI) == 0)
                 {
-                    int iRow = tlpArticleFields.GetRow(rTextBoxL);
-                    rTextBoxL.ReadOnly = true;
+                    int iRow = tlpArticleFields.GetRow(rTextBoxI);
+                    rTextBoxI.ReadOnly = true;
 
                     Control cTextBox = tlpArticleFields.GetControlFromPosition(1, iRow);
-                    TextBox rTextBoxI = null;
+                    TextBox rTextBoxL = null;
                     if (cTextBox is TextBox)
                     {
-                        rTextBoxI = (TextBox)cTextBox;
+                        rTextBoxL = (TextBox)cTextBox;
                     }
-                    bool bShowCheckbox = false;
-                    if (rTextBoxI != null)
+                    bool bEqual = false;
+                    if (rTextBoxL != null)
                     {
                         Control cCheckbox = tlpArticleFields.GetControlFromPosition(1, iRow - 1);
                         if (cCheckbox != null)
@@ -715,17 +714,17 @@ namespace LanreVik
                         // Equal texts colour the label green. Different texts colour it red, add
                         // an "Überschreiben" check box, and stop the dialog from closing by
                         // itself.
-                        bShowCheckbox = rTextBoxL.Text == rTextBoxI.Text;
+                        bEqual = rTextBoxI.Text == rTextBoxL.Text;
 
                         // Rows whose column 1 box is read-only, such as a locked number or
                         // matchcode, get no colour and no check box.
-                        if (!rTextBoxI.ReadOnly)
+                        if (!rTextBoxL.ReadOnly)
                         {
-                            tlpArticleFields.GetControlFromPosition(0, iRow - 1).ForeColor = bShowCheckbox ? Color.Green : Color.Red; 
+                            tlpArticleFields.GetControlFromPosition(0, iRow - 1).ForeColor = bEqual ? Color.Green : Color.Red; 
 
-                            if (!bShowCheckbox)
+                            if (!bEqual)
                             {
-                                bAddOverwriteCheckBox = false;
+                                bAllEqual = false;
                                 if (tlpArticleFields.GetControlFromPosition(1, iRow - 1) == null)
                                 {
                                     CheckBox rCheckBox = new CheckBox();
@@ -765,7 +764,7 @@ namespace LanreVik
 
             // True only when no editable row differed. fImport_ArticleDetail_Shown then closes the
             // dialog without asking.
-            m_bCloseAfterShow = bAddOverwriteCheckBox;
+            m_bCloseAfterShow = bAllEqual;
 
             #endregion
         }
@@ -856,9 +855,9 @@ namespace LanreVik
             string sValue = rTextBox.Text;
 
             // check for double commata
-            int iDecimals1 = sValue.IndexOf(xLx.m_sDECIMAL_SEP);
-            int iDecimals2 = sValue.LastIndexOf(xLx.m_sDECIMAL_SEP);
-            if (iDecimals1 != iDecimals2)
+            int iSepFirst = sValue.IndexOf(xLx.m_sDECIMAL_SEP);
+            int iSepLast = sValue.LastIndexOf(xLx.m_sDECIMAL_SEP);
+            if (iSepFirst != iSepLast)
             {
                 sValue = sValue.Replace(xLx.m_sDECIMAL_SEP, "");
             }
@@ -874,7 +873,7 @@ namespace LanreVik
             CheckForGrossProfitManual();
         }
         /// <summary>
-        /// The manual value box is used only while margin is active and the type with key "3" is
+        /// The manual value box is used only while margin is active and the manual type is
         /// selected.
         /// </summary>
         private void CheckForGrossProfitManual()
@@ -886,7 +885,7 @@ namespace LanreVik
             }
             var kvPairGP = (KeyValuePair<string, string>)oItemGP;
 
-            tbGrossProfitManual.Enabled = cbGrossProfit.Enabled && kvPairGP.Key == "3";
+            tbGrossProfitManual.Enabled = cbGrossProfit.Enabled && kvPairGP.Key == ((int)eGrossProfit.Manual).ToString();
         }
         private void cbGrossProfit_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -987,15 +986,15 @@ namespace LanreVik
 
             if (fCAG.ShowDialog(this) == DialogResult.OK)
             {
-                string sArticleIDNew = fCAG.GetSelected();
+                string sArticleGroupIDNew = fCAG.GetSelected();
 
                 KeyValuePair<string, string> kvArticleGroup = new KeyValuePair<string, string>();
                 ComboBox.ObjectCollection keys = cbArticleGroupL.Items;
-                if (keys != null && sArticleIDNew != null)
+                if (keys != null && sArticleGroupIDNew != null)
                 {
                     foreach (KeyValuePair<string, string> key in keys)
                     {
-                        if (sArticleIDNew == key.Key)
+                        if (sArticleGroupIDNew == key.Key)
                         {
                             kvArticleGroup = key;
                             break;
@@ -1003,7 +1002,7 @@ namespace LanreVik
                     }
                 }
 
-                if (sArticleIDNew == null)
+                if (sArticleGroupIDNew == null)
                 {
                     cbArticleGroupL.SelectedItem = null;
                     return;
@@ -1033,7 +1032,6 @@ namespace LanreVik
         /// </summary>
         protected void OverwriteValues(TextBox i_tbTextBoxI, TextBox i_tbTextBoxL, string i_sName, eMode i_eMode)
         {
-            bool bUpdateNeeded = true;
             if (i_tbTextBoxI.Text != i_tbTextBoxL.Text)
             {
                 bool bOverwrite = false;
@@ -1067,7 +1065,7 @@ namespace LanreVik
                         ((CheckBox)cCheckbox).Checked = bOverwrite;
                     }
 
-                    m_bUpdateNeeded |= bUpdateNeeded;
+                    m_bUpdateNeeded = true;
                 }
             }
         }
@@ -1080,7 +1078,6 @@ namespace LanreVik
         /// </summary>
         protected void OverwriteValues(ListView i_lvListViewL, string i_sName, eMode i_eMode)
         {
-            bool bUpdateNeeded = true;
 
             foreach (ListViewItem rItemL in lvSuppliersL.Items)
             {
@@ -1130,7 +1127,7 @@ namespace LanreVik
                         }
                         if (rItemL.Checked)
                         {
-                            m_bUpdateNeeded |= bUpdateNeeded;
+                            m_bUpdateNeeded = true;
                         }
                     }
                 }
@@ -1179,13 +1176,12 @@ namespace LanreVik
             }
 
             xLx.SuppliersRefresh();
-            string[] saNames = m_rProduct.GetSupplierNamesShort();
-            m_rProduct.GetMinPrice(out string[] maEmails);
+            m_rProduct.GetMinPrice(out string[] saSuppliersI);
             List<string> lsSuppliersSelected = GetSelectedSuppliers();
 
-            for (int i = 0; i < maEmails.Length; i++)
+            for (int i = 0; i < saSuppliersI.Length; i++)
             {
-                string sNameI = maEmails[i];
+                string sNameI = saSuppliersI[i];
                 
                 if (!lsSuppliersSelected.Contains(sNameI))
                 {
@@ -1386,7 +1382,7 @@ namespace LanreVik
             // the same. The Lexware preview still has to follow the new catalogue picture.
             chPicOverwrite_CheckedChanged(chPicOverwrite, null);
         }
-        private void pbPic__Click(object sender, EventArgs e)
+        private void pbPic_Click(object sender, EventArgs e)
         {
             if (sender == null || !(sender is PictureBox))
             {
