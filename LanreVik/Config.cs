@@ -87,11 +87,11 @@ namespace LanreVik
 
         public static readonly KeyValuePair<string, string>[]       m_aGROSS_PROFIT = new KeyValuePair<string, string>[]
         {
-            new KeyValuePair<string, string>(((int)0).ToString(), "aus Wareneingang"),
-            new KeyValuePair<string, string>(((int)1).ToString(), "aus EK-Preisen Lief."),
-            new KeyValuePair<string, string>(((int)2).ToString(), "letzter EK-Preis"),
-            new KeyValuePair<string, string>(((int)3).ToString(), "manuell"),
-            new KeyValuePair<string, string>(((int)4).ToString(), "aus Eingangs RG"),
+            new KeyValuePair<string, string>(((int)eGrossProfit.FromGoodsIn).ToString(), "aus Wareneingang"),
+            new KeyValuePair<string, string>(((int)eGrossProfit.PurchasePriceAverage).ToString(), "aus EK-Preisen Lief."),
+            new KeyValuePair<string, string>(((int)eGrossProfit.PurchasePriceLast).ToString(), "letzter EK-Preis"),
+            new KeyValuePair<string, string>(((int)eGrossProfit.Manual).ToString(), "manuell"),
+            new KeyValuePair<string, string>(((int)eGrossProfit.FromInvoice).ToString(), "aus Eingangs RG"),
         };
 
 
@@ -258,20 +258,20 @@ namespace LanreVik
 			return true;
 		}
 
-        public bool Write( out string i_sError )
+        public bool Write( out string io_sError )
         {
-            i_sError = null;
+            io_sError = null;
 
             if( m_sLx_Company == null  ||  m_sLx_Company == "" )
-                i_sError += "Firma wurde nicht ausgewählt.\r\n";
+                io_sError += "Firma wurde nicht ausgewählt.\r\n";
 
             if( m_sLx_ArticleGroup == null  ||  m_sLx_ArticleGroup == "" )
-                i_sError += "Warengruppe wurde nicht ausgewählt.\r\n";
+                io_sError += "Warengruppe wurde nicht ausgewählt.\r\n";
 
             if( m_sIts_ApiKey == null  ||  m_sIts_ApiKey == "" )
-                i_sError += "AlroTra API-Key wurde nicht angegeben.\r\n";
+                io_sError += "AlroTra API-Key wurde nicht angegeben.\r\n";
 
-            if( i_sError != null )
+            if( io_sError != null )
                 return false;
 
             List<string> lContent = new List<string>();
@@ -559,8 +559,8 @@ namespace LanreVik
                                 object oVal = command.GetValue( "" );
                                 if( oVal is string )
                                 {
-                                    string s1 = GetRegularExePath().Replace( "\\\\", "\\" ) + " \"%1\"";
-                                    return (string) oVal != s1;
+                                    string sCommand = GetRegularExePath().Replace( "\\\\", "\\" ) + " \"%1\"";
+                                    return (string) oVal != sCommand;
                                 }
                             }
                         }
@@ -819,9 +819,6 @@ namespace LanreVik
 
         public static KeyValuePair<string, string> GetGrossProfitType(string i_sType)
         {
-            int itype = 0;
-            int.TryParse( i_sType, out itype );
-
             foreach (KeyValuePair<string, string> kvType in Config.m_aGROSS_PROFIT)
             {
                 if( kvType.Key == i_sType )
@@ -838,8 +835,8 @@ namespace LanreVik
         public int GetPriceGroupInt()
         {
             int iPriceGroup = (int)m_eIm_PriceGroup;
-            if( iPriceGroup < 1  ||  iPriceGroup > 3 )
-                iPriceGroup = 1;
+            if( iPriceGroup < (int)ePriceGroup.One  ||  iPriceGroup > (int)ePriceGroup.Three )
+                iPriceGroup = (int)ePriceGroup.One;
             return iPriceGroup;
         }
 

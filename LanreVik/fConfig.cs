@@ -118,11 +118,10 @@ namespace LanreVik
 			{
 				if( bHasDbLoginPw )
 				{
-					String sPwEncryptedNew = m_sDbLoginPassword;
 					// The stored value is plain text and is encrypted only for the library. A null
 					// result means the encryption library could not be loaded, so the window
 					// closes instead of prompting in a loop.
-					sPwEncryptedNew = xLx.LxEncryptLoginPassword( sPwEncryptedNew );
+					String sPwEncryptedNew = xLx.LxEncryptLoginPassword( m_sDbLoginPassword );
 					if( sPwEncryptedNew == null )
 					{
 						DlgMessageBox.Msg.ShowError( "Lexware-Bibliothek zur Datenbankverschlüsselung nicht gefunden.", this );
@@ -272,22 +271,22 @@ namespace LanreVik
 		}
 
 		/// <summary>
-		/// Selects the item whose key equals l_sKeySelected. A key that is not in the list selects
+		/// Selects the item whose key equals i_sKeySelected. A key that is not in the list selects
 		/// a default KeyValuePair, which is not among the items, so the selection ends up empty. A
 		/// null key leaves the selection untouched after Clear.
 		/// </summary>
-		private void FillComboBox( ComboBox i_cbComboBox, KeyValuePair<string,string>[] i_aItems, String l_sKeySelected )
+		private void FillComboBox( ComboBox i_cbComboBox, KeyValuePair<string,string>[] i_aItems, String i_sKeySelected )
 		{
 			KeyValuePair<string,string> keyValueSelected = new KeyValuePair<string,string>();
 			i_cbComboBox.Items.Clear();
 			i_cbComboBox.DisplayMember = "Value";
-			foreach( var iCur in i_aItems )
+			foreach( var kvCur in i_aItems )
 			{
-				i_cbComboBox.Items.Add( iCur );
-				if( l_sKeySelected != null && l_sKeySelected == iCur.Key )
-					keyValueSelected = iCur;
+				i_cbComboBox.Items.Add( kvCur );
+				if( i_sKeySelected != null && i_sKeySelected == kvCur.Key )
+					keyValueSelected = kvCur;
 			}
-			if( l_sKeySelected != null )
+			if( i_sKeySelected != null )
 				i_cbComboBox.SelectedItem = keyValueSelected;
 		}
 
@@ -301,11 +300,11 @@ namespace LanreVik
 			i_cbComboBox.Items.Clear();
 			i_cbComboBox.DisplayMember = "Value";
 			i_cbComboBox.ValueMember = "Key";
-			foreach( var iCur in i_aItems )
+			foreach( var kvCur in i_aItems )
 			{
-				i_cbComboBox.Items.Add( iCur );
-				if( i_eKeySelected == iCur.Key )
-					keyValueSelected = iCur;
+				i_cbComboBox.Items.Add( kvCur );
+				if( i_eKeySelected == kvCur.Key )
+					keyValueSelected = kvCur;
 			}
 			i_cbComboBox.SelectedItem = keyValueSelected;
 		}
@@ -316,11 +315,11 @@ namespace LanreVik
 			i_cbComboBox.Items.Clear();
 			i_cbComboBox.DisplayMember = "Value";
 			i_cbComboBox.ValueMember = "Key";
-			foreach( var iCur in i_aItems )
+			foreach( var kvCur in i_aItems )
 			{
-				i_cbComboBox.Items.Add( iCur );
-				if( i_eKeySelected == iCur.Key )
-					keyValueSelected = iCur;
+				i_cbComboBox.Items.Add( kvCur );
+				if( i_eKeySelected == kvCur.Key )
+					keyValueSelected = kvCur;
 			}
 			i_cbComboBox.SelectedItem = keyValueSelected;
 		}
@@ -331,11 +330,11 @@ namespace LanreVik
 			i_cbComboBox.Items.Clear();
 			i_cbComboBox.DisplayMember = "Value";
 			i_cbComboBox.ValueMember = "Key";
-			foreach( var iCur in i_aItems )
+			foreach( var kvCur in i_aItems )
 			{
-				i_cbComboBox.Items.Add( iCur );
-				if( i_eKeySelected == iCur.Key )
-					keyValueSelected = iCur;
+				i_cbComboBox.Items.Add( kvCur );
+				if( i_eKeySelected == kvCur.Key )
+					keyValueSelected = kvCur;
 			}
 			i_cbComboBox.SelectedItem = keyValueSelected;
 		}
@@ -494,14 +493,14 @@ namespace LanreVik
 				String sSelectedArticleGroupNew = dlg.GetSelected();
 				var aItems = cbArticleGroup.Items;
 
-				var aKvNew = new KeyValuePair<String,String>();
+				var kvNew = new KeyValuePair<String,String>();
 				if( aItems != null && sSelectedArticleGroupNew != null )
 				{
 					foreach( KeyValuePair<String,String> kv in aItems )
 					{
 						if( sSelectedArticleGroupNew == kv.Key )
 						{
-							aKvNew = kv;
+							kvNew = kv;
 							break;
 						}
 					}
@@ -510,7 +509,7 @@ namespace LanreVik
 				if( sSelectedArticleGroupNew == null )
 					cbArticleGroup.SelectedItem = null;
 				else
-					cbArticleGroup.SelectedItem = aKvNew;
+					cbArticleGroup.SelectedItem = kvNew;
 			}
 		}
 

@@ -87,8 +87,8 @@ namespace LanreVik
 
                     k_Control.Tag = k_ComboBox;
 
-                    // Controls are added after the loop has read the collection. Adding them
-                    // inside the foreach would change the collection while it is being enumerated.
+                    // The combo box and button join the controls this loop walks; they are no
+                    // labels, so they get no controls of their own.
                     this.pMain.Controls.Add( k_ComboBox );
                     this.pMain.Controls.Add( k_Button );
                 }
@@ -198,9 +198,7 @@ namespace LanreVik
 
             if( string.IsNullOrEmpty( sFilePath ) == false )
             {
-                bool b = k_Custom.Read( sFilePath );
-
-                if( b == false )
+                if( k_Custom.Read( sFilePath ) == false )
                 {
                     MessageBox.Show( "Fehler", "Fehler" );
                     return;
@@ -266,9 +264,7 @@ namespace LanreVik
                 k_Custom.m_sCustom5 = GetComboBox( this.lCustomField5 );
                 k_Custom.m_sCustom6 = GetComboBox( this.lCustomField6 );
 
-                bool b = k_Custom.Write( sFilePath );
-
-                if( b == false )
+                if( k_Custom.Write( sFilePath ) == false )
                 {
                     MessageBox.Show( "Fehler", "Fehler" );
                 }

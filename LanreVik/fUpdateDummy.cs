@@ -28,15 +28,15 @@ namespace LanreVik
         /// <summary>
         /// Prompt the users to download an update/ patch
         /// </summary>
-        /// <returns>true if the menu has been launched.</returns>
+        /// <returns>true if the download page has been opened in the browser.</returns>
         public bool PromptUpdateDownload()
         {
-            bool bMenuLaunched = false;
+            bool bBrowserLaunched = false;
 
-            String sVersion, sSeite;
-            String fDBVersion = xLx.LxGetDBVersion(out sSeite);
-            // Example: version "1500" with page "A" shows as "1500 [A]".
-            String sLxVersion = fDBVersion + " [" + sSeite + "]";
+            String sVersion, sVersionNew;
+            String sDBVersion = xLx.LxGetDBVersion(out sVersionNew);
+            // Example: version "1500" with new version "1600" shows as "1500 [1600]".
+            String sLxVersion = sDBVersion + " [" + sVersionNew + "]";
             String sInfoDB = "Ihr Mandant: <" + xLx.GetLXG_FIRMA() + ">, Version: " + sLxVersion;
 
             DialogResult dlg = MessageBox.Show("Diese Version der Schnittstelle unterstützt nur Lexware " + Program.m_sVERSION_LX_YEAR + ".\n" + sInfoDB + "\n\n" 
@@ -51,8 +51,8 @@ namespace LanreVik
                 // "1900" gives "2019".
                 sVersion = "2015";
                 // Needs more than two characters; a two-character version still uses the fallback.
-                if (fDBVersion.Length > 2)
-                    sVersion = "20" + fDBVersion.Substring(0, 2);
+                if (sDBVersion.Length > 2)
+                    sVersion = "20" + sDBVersion.Substring(0, 2);
                 //Open URL with Process.Start in Standard-Browser
                 String strOpenURL = Config.GetUpdatePath(sVersion);
                 // A null path means no download exists for that year, which is reported to the
@@ -65,7 +65,7 @@ namespace LanreVik
                         // A failure to start the browser is swallowed; the method then returns
                         // false.
                         Process.Start(procStartInfo);
-                        bMenuLaunched = true;
+                        bBrowserLaunched = true;
                     }
                     catch
                     {
@@ -75,7 +75,7 @@ namespace LanreVik
                     Msg.ShowError("Keine passende Version gefunden.\nKontaktieren Sie den Support für mehr Informationen.",null);                
             }
 
-            return bMenuLaunched;
+            return bBrowserLaunched;
         }
 
         protected override void Dispose(bool disposing)

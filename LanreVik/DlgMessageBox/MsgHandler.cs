@@ -47,7 +47,7 @@ namespace LanreVik.DlgMessageBox
         /// <summary>
         /// Returns a copy, so callers cannot alter the collected list; empty when debug is off.
         /// </summary>
-        public string[] ShowDebug()
+        public string[] GetDebug()
         {
             return m_saDebug.ToArray();
         }
