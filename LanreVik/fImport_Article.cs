@@ -114,9 +114,7 @@ namespace LanreVik
             }
 
             // An unsupported version offers an update download and then exits without importing.
-            bool k_bBoolean = xLx.LxIsVersionSupported();
-
-            if( k_bBoolean == false )
+            if( xLx.LxIsVersionSupported() == false )
             {
                 this.PromptUpdateDownload();
 
@@ -174,11 +172,11 @@ namespace LanreVik
 
                 if( this.m_saaProducts != null && this.m_saaProducts.Count > 0 )
                 {
-                    string[] k_saaQuotation2 = this.m_saaProducts[ 0 ];
+                    string[] k_saQuotation = this.m_saaProducts[ 0 ];
 
-                    if( k_saaQuotation2.Length > 0 )
+                    if( k_saQuotation.Length > 0 )
                     {
-                        k_sQuotationNo = k_saaQuotation2[ 0 ];
+                        k_sQuotationNo = k_saQuotation[ 0 ];
                     }
                 }
 
@@ -333,7 +331,7 @@ namespace LanreVik
 
             if( this.m_rConfig.m_sDebug != null && Program.m_bUnattended == false )
             {
-                string[] k_saDebug = m_rMsgHandler.ShowDebug();
+                string[] k_saDebug = m_rMsgHandler.GetDebug();
 
                 DlgMessageBox.Msg.Show( string.Join( "\n", k_saDebug ), "Debug", null );
             }

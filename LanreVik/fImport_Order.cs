@@ -71,9 +71,7 @@ namespace LanreVik
 
             // The next free number is only a proposal; bOk_Click still checks it against existing
             // quotes.
-            KeyValuePair<string, string> aOrderNo = DortaNex.xLx.GetIDNextOrder();
-            String sOrderNo = aOrderNo.Value ;
-            tbOrderNo.Text = sOrderNo;
+            tbOrderNo.Text = DortaNex.xLx.GetIDNextOrder().Value;
             
             // Toggling TopMost brings the dialog to the front once without keeping it above other
             // windows.
@@ -91,7 +89,7 @@ namespace LanreVik
         {
             // When nothing matches i_sKeySelected, this default pair is selected, which is not an
             // item, so the selection ends up empty unless the placeholder was added.
-            KeyValuePair<string, string> kvSelected = new KeyValuePair<string, string>(); ;
+            KeyValuePair<string, string> kvSelected = new KeyValuePair<string, string>();
             if (!i_bPreserve)
             {
                 i_cbComboBox.Items.Clear();
@@ -172,7 +170,7 @@ namespace LanreVik
             tbOrderNo.Text = tbOrderNo.Text.Trim();
             String sOrderNo = tbOrderNo.Text;
 
-            // Customer muss best erfolgen
+            // A customer must be chosen
             if (cbCustomer.SelectedItem == null || ((KeyValuePair<string, string>)cbCustomer.SelectedItem).Key == "")
             {
                 MessageBox.Show("Kunde muss ausgewählt werden!", "Fehler");

@@ -331,7 +331,7 @@ namespace LanreVik
         }
 
         /// <summary>
-        /// Sorts rows by the text of one column, as an ordinal culture-aware string compare
+        /// Sorts rows by the text of one column, as a culture-aware string compare
         /// multiplied by the direction.
         /// </summary>
         private class ListViewItemComparer : IComparer
