@@ -463,9 +463,9 @@ namespace LanreVik
 			if( oSelectedItem == null )
 				return;
 			var kv = (KeyValuePair<String, String>)oSelectedItem;
-			// Key "1" is a gross profit type that warns about the dummy supplier skewing the
-			// average supplier price.
-			if( kv.Key == "1" )
+			// The average supplier price type warns about the dummy supplier skewing that
+			// average.
+			if( kv.Key == ((int)eGrossProfit.PurchasePriceAverage).ToString() )
 			{
 				MessageBox.Show( text: "Der Durchschnittspreis aller Lieferanten wird evtl. durch den Dummy-Lieferanten AlroTra verfälscht.", caption: "Hinweis" );
 			}
